@@ -1,0 +1,119 @@
+using System;
+using BelneLia.EquipmentAnalysis.Resources;
+
+namespace BelneLia.EquipmentAnalysis.Engine
+{
+    /// <summary>
+    /// Stores official tables compiled from API 520
+    /// </summary>
+    /// <remarks>
+    /// Many of the tables used in this solver are taken from the API 520 documents and this
+    /// object consolidates those tables in one location with constructors that allow
+    /// interpolation to take place from intermediate values (e.g. interpolation for
+    /// sizeArea gives us a sizing orifice; interpolation for set pressure gives us
+    /// backpressure limits, etc.)
+    /// </remarks>
+    public partial class ApiTables7thEd : ApiTables
+    {
+        /// <summary>
+        /// 7th edition 1.0.0 table constructor
+        /// </summary>
+        internal class NBuilder : Node1Builder
+        {
+            public NBuilder(ApiTables parent) : base(parent, true)
+            {
+            }
+
+            internal static readonly ValveAndFlange Sl1   = new ValveAndFlange((RationalNumber)4, (RationalNumber)6, 150, 150, RationalNumber.MixedNumber(7, 3, 4), RationalNumber.MixedNumber(8, 1, 4), false);
+            internal static readonly ValveAndFlange Sl2   = new ValveAndFlange(Sl1, null, null, 300);
+            internal static readonly ValveAndFlange Sl2Lw = new ValveAndFlange(Sl2, null, null, null, null, null, null, true);
+            internal static readonly ValveAndFlange Sl3   = new ValveAndFlange(Sl2, null, null, 600, null, null, RationalNumber.MixedNumber(8, 3, 4));
+            internal static readonly ValveAndFlange Sl4   = new ValveAndFlange(Sl3, null, null, 900);
+
+            protected override ValveAndFlange[] SlCarbonSteelVafs => new[] { Sl1, Sl2Lw, Sl2, Sl3, Sl4 };
+            protected override NodeA3Values SlCarbonSteelSetPressureLimits => new NodeA3Values
+            {
+                { new TemperatureRange(  -20,  100), new Tuple<int, bool>[] { Tuple.Create(285, true), Tuple.Create(285, false), Tuple.Create(740, true), Tuple.Create(1000, false), Tuple.Create(1000, false) } },
+                { new TemperatureRange(  101,  450), new Tuple<int, bool>[] { Tuple.Create(185, true), Tuple.Create(285, false), Tuple.Create(620, true), Tuple.Create(1000, false), Tuple.Create(1000, false) } },
+                { new TemperatureRange(  451,  800), new Tuple<int, bool>[] { Tuple.Create(80,  true), Tuple.Create(285, false), Tuple.Create(410, true), Tuple.Create( 825, true), Tuple.Create(1000, false) } }
+            };
+
+            protected override Tuple<int, bool>[] ConventionalCarbonSteelBackpressureLimits => new[]
+            {
+                Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(285, true)
+            };
+
+            protected override int[] BellowsCarbonSteelBackpressureLimits => new[] { 80, 80, 160, 160, 160 };
+
+            protected override ValveAndFlange[] SlChromeMolyVafs => new[] { Sl2, Sl3, Sl4 };
+            protected override NodeA3Values SlChromeMolySetPressureLimits => new NodeA3Values
+            {
+                { new TemperatureRange(ChromeMolyMinTemperature, 800), new Tuple<int, bool>[] { Tuple.Create(510, true), Tuple.Create(1000, false), Tuple.Create(1000, false) } },
+                { new TemperatureRange(                       801, 1000), new Tuple<int, bool>[] { Tuple.Create(215, true), Tuple.Create( 430, true), Tuple.Create( 650, true) } }
+            };
+
+            protected override Tuple<int, bool>[] ConventionalChromeMolyBackpressureLimits => new[]
+            {
+                Tuple.Create(290, true), Tuple.Create(290, true), Tuple.Create(290, true)
+            };
+
+            protected override int[] BellowsChromeMolyBackpressureLimits => new[] { 160, 160, 160 };
+
+            protected override ValveAndFlange[] SlAusteniticVafs => new[] { Sl1, Sl2Lw, Sl2, Sl3 };
+            protected override NodeA3Values SlAusteniticSetPressureLimits => new NodeA3Values
+            {
+                { new TemperatureRange( -450,  -76), new Tuple<int, bool>[] { Tuple.Create(275, true), Tuple.Create(275, false), Tuple.Create(450, false), Tuple.Create( 500, false) } },
+                { new TemperatureRange(  -75,  100), new Tuple<int, bool>[] { Tuple.Create(275, true), Tuple.Create(275, false), Tuple.Create(720, true), Tuple.Create(1000, false) } },
+                { new TemperatureRange(  101,  450), new Tuple<int, bool>[] { Tuple.Create(180, true), Tuple.Create(275, false), Tuple.Create(495, true), Tuple.Create( 990, true) } },
+                { new TemperatureRange(  451,  800), new Tuple<int, bool>[] { Tuple.Create(80,  true), Tuple.Create(275, false), Tuple.Create(420, true), Tuple.Create( 845, true) } },
+                { new TemperatureRange(  801, 1000), new Tuple<int, bool>[] { Tuple.Create(20,  true), Tuple.Create(275, false), Tuple.Create(365, true), Tuple.Create( 725, true) } }
+            };
+
+            protected override Tuple<int, bool>[] ConventionalAusteniticBackpressureLimits => new[]
+            {
+                Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(275, true)
+            };
+
+            protected override int[] BellowsAusteniticBackpressureLimits => new[] { 80, 80, 160, 160 };
+
+            protected override ValveAndFlange[] SlNiCuVafs => SlCarbonSteelVafs;
+            protected override NodeA3Values SlNiCuSetPressureLimits => new NodeA3Values
+            {
+                { new TemperatureRange(  -20,  100), new Tuple<int, bool>[] { Tuple.Create(230, true), Tuple.Create(230, false), Tuple.Create(600, true), Tuple.Create(1000, false), Tuple.Create(1000, false) } },
+                { new TemperatureRange(  101,  450), new Tuple<int, bool>[] { Tuple.Create(175, true), Tuple.Create(230, false), Tuple.Create(475, true), Tuple.Create( 945, true), Tuple.Create(1000, false) } },
+                { new TemperatureRange(  451,  800), new Tuple<int, bool>[] { Tuple.Create(80,  true), Tuple.Create(230, false), Tuple.Create(460, true), Tuple.Create( 915, true), Tuple.Create(1000, false) } },
+                { new TemperatureRange(  801,  900), new Tuple<int, bool>[] { Tuple.Create(50,  true), Tuple.Create(230, false), Tuple.Create(275, true), Tuple.Create( 550, true), Tuple.Create( 825, true) } }
+            };
+
+            protected override Tuple<int, bool>[] ConventionalNiCuBackpressureLimits => new[]
+            {
+                Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(230, true)
+            };
+
+            protected override int[] BellowsNiCuBackpressureLimits => new[] { 80, 80, 160, 160, 160 };
+
+            protected override ValveAndFlange[] SlAlloy20Vafs => SlCarbonSteelVafs;
+            protected override NodeA3Values SlAlloy20SetPressureLimits => new NodeA3Values
+            {
+                { new TemperatureRange(  -20,  100), new Tuple<int, bool>[] { Tuple.Create(230, true), Tuple.Create(230, false), Tuple.Create(600, true), Tuple.Create(1000, false), Tuple.Create(1000, false) } },
+                { new TemperatureRange(  101,  300), new Tuple<int, bool>[] { Tuple.Create(180, true), Tuple.Create(180, false), Tuple.Create(465, true), Tuple.Create( 930, true), Tuple.Create(1000, false) } }
+            };
+
+            protected override Tuple<int, bool>[] ConventionalAlloy20BackpressureLimits => new[]
+            {
+                Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(230, true)
+            };
+
+            protected override int[] BellowsAlloy20BackpressureLimits => new[] { 80, 80, 160, 160, 160 };
+            
+            internal static readonly ValveAndFlange Po1 = Sl1;
+            internal static readonly ValveAndFlange Po2 = Sl2;
+            internal static readonly ValveAndFlange Po3 = new ValveAndFlange(Po2, null, null, 600);
+            internal static readonly ValveAndFlange Po4 = new ValveAndFlange(Po3, null, null, 900, 300, RationalNumber.MixedNumber(9, 13, 16), RationalNumber.MixedNumber(9, 3, 16));
+            internal static readonly ValveAndFlange Po5 = new ValveAndFlange(Po4, null, null, 1500);
+            internal override ValveAndFlange[] PoValveAndFlanges => new[] { Po1, Po2, Po3, Po4, Po5 };
+            internal override int[] PoSetIndices => new[] { 0, 1, 2, 3, 4 };
+            internal override int[] PoBackIndices => new[] { 0, 0, 0, 1, 1 };
+        }
+    }
+}

@@ -1,0 +1,497 @@
+using System;
+using System.Linq;
+using BelneLia.EquipmentAnalysis.Infrastructure;
+using BelneLia.EquipmentAnalysis.Resources;
+
+namespace BelneLia.EquipmentAnalysis.Engine
+{
+    /// <summary>
+    /// Class containing constant tables outlined by API 520 7th Edition.
+    /// </summary>
+    public partial class ApiTables7thEd : ApiTables
+    {
+        #region Lists of Nodes
+
+        /// <summary>
+        /// Table Node_1_(S_Metric and L)
+        /// </summary>
+        internal partial class LBuilder : Node1Builder
+        {
+            protected override NodeA3Values SlAusteniticSetPressureLimits =>
+                new NodeA3Values
+                {
+                    { new TemperatureRange(-450, -76), new[] { Tuple.Create(275, true), Tuple.Create(275, false), Tuple.Create(535, false), Tuple.Create(535, false), Tuple.Create(700, false) } },
+                    { new TemperatureRange(-75, 100),  new[] { Tuple.Create(275, true), Tuple.Create(275, false), Tuple.Create(720, true), Tuple.Create(1000, false), Tuple.Create(1500, false) } },
+                    { new TemperatureRange(101, 450),  new[] { Tuple.Create(180, true), Tuple.Create(275, false), Tuple.Create(495, true), Tuple.Create(990, true), Tuple.Create(1485, true) } },
+                    { new TemperatureRange(451, 800),  new[] { Tuple.Create(80, true), Tuple.Create(275, false), Tuple.Create(420, true), Tuple.Create(845, true), Tuple.Create(1265, true) } },
+                    { new TemperatureRange(801, 1000), new[] { Tuple.Create(20, true), Tuple.Create(275, false), Tuple.Create(365, true), Tuple.Create(725, true), Tuple.Create(1090, true) } },
+                };
+
+            protected override Tuple<int, bool>[] ConventionalAusteniticBackpressureLimits =>
+                new[]
+                {
+                    Tuple.Create(275, true),
+                    Tuple.Create(275, true),
+                    Tuple.Create(275, true),
+                    Tuple.Create(275, true),
+                    Tuple.Create(275, true)
+                };
+
+            protected override int[] BellowsAusteniticBackpressureLimits => new[] { 100, 100, 170, 170, 170 };
+
+            protected override ValveAndFlange[] SlNiCuVafs =>
+                new[]
+                {
+                    Sl1,
+                    Sl2,
+                    Sl3,
+                    Sl4,
+                    Sl5
+                };
+
+            protected override NodeA3Values SlNiCuSetPressureLimits =>
+                new NodeA3Values
+                {
+                    { new TemperatureRange(-20, 100),   new[] { Tuple.Create(230, true), Tuple.Create(230, false), Tuple.Create(600, true), Tuple.Create(1200, true), Tuple.Create(1800, true) } },
+                    { new TemperatureRange(101, 450),   new[] { Tuple.Create(175, true), Tuple.Create(230, false), Tuple.Create(475, true), Tuple.Create(945, true), Tuple.Create(1420, true) } },
+                    { new TemperatureRange(451, 800),   new[] { Tuple.Create(80, true), Tuple.Create(230, false), Tuple.Create(460, true), Tuple.Create(915, true), Tuple.Create(1375, true) } },
+                    { new TemperatureRange(801, 900),   new[] { Tuple.Create(50, true), Tuple.Create(230, false), Tuple.Create(275, true), Tuple.Create(550, true), Tuple.Create(825, true) } },
+                };
+
+            protected override Tuple<int, bool>[] ConventionalNiCuBackpressureLimits =>
+                new[]
+                {
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true)
+                };
+
+            protected override int[] BellowsNiCuBackpressureLimits => new[] { 100, 100, 170, 170, 170 };
+
+            protected override ValveAndFlange[] SlAlloy20Vafs => SlCarbonSteelVafs;
+
+            protected override NodeA3Values SlAlloy20SetPressureLimits =>
+                new NodeA3Values
+                {
+                    { new TemperatureRange(-20, 100),   new[] { Tuple.Create(230, true), Tuple.Create(230, false), Tuple.Create(600, true), Tuple.Create(1200, true), Tuple.Create(1500, false), Tuple.Create(1500, false) } },
+                    { new TemperatureRange(101, 300),   new[] { Tuple.Create(180, true), Tuple.Create(180, false), Tuple.Create(465, true), Tuple.Create(930, true), Tuple.Create(1395, true), Tuple.Create(1500, false) } }
+                };
+
+            protected override Tuple<int, bool>[] ConventionalAlloy20BackpressureLimits =>
+                new[]
+                {
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true)
+                };
+            
+            protected override int[] BellowsAlloy20BackpressureLimits => new[] { 100, 100, 170, 170, 170, 170 };
+
+            #region Nodes for 5. Pilot Operated Pressure Relief Valves
+
+            internal override ValveAndFlange[] PoValveAndFlanges =>
+                new[]
+                {
+                    Po1S,
+                    Po2S,
+                    Po3S,
+                    Po4S,
+                    Po5S,
+                    Po1B,
+                    Po2B,
+                    Po3B,
+                    Po4B,
+                    Po5B
+                };
+
+            internal override int[] PoSetIndices => new[] { 0, 1, 2, 3, 4, 0, 1, 2, 3, 4 };
+            
+            internal override int[] PoBackIndices => new[] { 0, 0, 0, 1, 1, 0, 0, 0, 1, 1 };
+
+            /// <summary>
+            /// Table Node_4_(S_Metric and L)
+            /// </summary>
+            internal override Node2 PilotOperated
+            {
+                get
+                {
+                    if (_updatedPilotOperated)
+                    {
+                        return PilotOperatedEncapsulated;
+                    }
+
+                    _updatedPilotOperated = true;
+                    
+                    var c35 = new TemperatureRange(-450, -21);
+                    const ApiValveMaterial carbonSteel = ApiValveMaterial.CarbonSteel;
+                    var d5 = PilotOperatedEncapsulated[carbonSteel].A3[c35];
+                    d5[Po3S] = Tuple.Create(1375, false);
+                    d5[Po5S] = Tuple.Create(3530, false);
+
+                    var c35To100 = new TemperatureRange(-20, 100);
+                    var t17 = PilotOperatedEncapsulated[ApiValveMaterial.NiCu].A3[c35To100];
+                    t17[Po3S] = Tuple.Create(1425, false);
+                    t17[Po5S] = Tuple.Create(3630, false);
+                    
+                    var ad35 = PilotOperatedEncapsulated[carbonSteel].A3[c35To100];
+                    ad35[Po3S] = Tuple.Create(1375, false);
+                    ad35[Po5S] = Tuple.Create(3530, false);
+                    var an35 = PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[c35To100];
+                    an35[Po3S] = Tuple.Create(1150, false);
+                    var ax34 = PilotOperatedEncapsulated[ApiValveMaterial.ChromeMoly].A3[c35To100];
+                    ax34[Po3S] = Tuple.Create(1150, false);
+                    ax34[Po5S] = Tuple.Create(2940, false);
+
+                    return PilotOperatedEncapsulated;
+                }
+            }
+
+            #endregion
+
+            #region Valves and Flanges from 2. Orifice Sizing
+
+            internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
+                codeLetter: KBuilder.Sl1,
+                flangeArea: null,
+                set: null,
+                inletNpsInMain: null,
+                outletNpsInMain: null,
+                orificeArea: null,
+                orificeDesignation: RationalNumber.MixedNumber(6, 1, 2),
+                combination: null);
+            
+            internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(
+                previous: Sl1,
+                flangeArea: null,
+                orificeArea: null,
+                inletNpsInMain: new int?(300),
+                outletNpsInMain: null,
+                inletNominal: null,
+                outletNominal: null,
+                combination: true);
+            
+            internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(
+                inletNpsInMain: 4,
+                outletNpsInMain: 6,
+                set: 300,
+                backpressure: 150,
+                inletNominal: RationalNumber
+                    .MixedNumber(7, 1, 16),
+                outletNominal: RationalNumber
+                    .MixedNumber(7, 1, 8),
+                combination: false);
+            
+            internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(
+                previous: Sl3,
+                flangeArea: null,
+                orificeArea: null,
+                inletNpsInMain: new int?(600),
+                outletNpsInMain: null,
+                inletNominal: null,
+                outletNominal: (RationalNumber)8,
+                combination: null);
+            
+            internal static readonly ValveAndFlange Sl5 = new ValveAndFlange(
+                previous: Sl4,
+                flangeArea: null,
+                orificeArea: null,
+                inletNpsInMain: new int?(900),
+                outletNpsInMain: null,
+                inletNominal: RationalNumber
+                    .MixedNumber(7, 3, 4),
+                outletNominal: RationalNumber
+                    .MixedNumber(8, 3, 4),
+                combination: null);
+            
+            internal static readonly ValveAndFlange Sl6 = new ValveAndFlange(
+                previous: Sl5,
+                flangeArea: null,
+                orificeArea: null,
+                inletNpsInMain: new int?(1500),
+                outletNpsInMain: null,
+                inletNominal: null,
+                outletNominal: null,
+                combination: null);
+            
+            internal static readonly ValveAndFlange Po1S = new ValveAndFlange(
+                codeLetter: KBuilder.Po1,
+                flangeArea: null,
+                set: null,
+                inletNpsInMain: null,
+                outletNpsInMain: null,
+                orificeArea: null,
+                orificeDesignation: null,
+                combination: null);
+            
+            internal static readonly ValveAndFlange Po2S = new ValveAndFlange(
+                previous: KBuilder.Po2,
+                flangeArea: null,
+                orificeArea: null,
+                inletNpsInMain: null,
+                outletNpsInMain: null,
+                inletNominal: null,
+                outletNominal: null,
+                combination: null);
+            
+            internal static readonly ValveAndFlange Po3S = new ValveAndFlange(
+                previous: KBuilder.Po3,
+                flangeArea: null,
+                orificeArea: null,
+                inletNpsInMain: null,
+                outletNpsInMain: null,
+                inletNominal: null,
+                outletNominal: null,
+                combination: null);
+            
+            internal static readonly ValveAndFlange Po4S = new ValveAndFlange(
+                previous: KBuilder.Po4,
+                flangeArea: null,
+                orificeArea: null,
+                inletNpsInMain: null,
+                outletNpsInMain: null,
+                inletNominal: null,
+                outletNominal: null,
+                combination: null);
+            
+            internal static readonly ValveAndFlange Po5S = new ValveAndFlange(
+                previous: KBuilder.Po5,
+                flangeArea: null,
+                orificeArea: null,
+                inletNpsInMain: null,
+                outletNpsInMain: null,
+                inletNominal: null,
+                outletNominal: null,
+                combination: null);
+            
+            internal static readonly ValveAndFlange Po1B = new ValveAndFlange(
+                inletNpsInMain: 4,
+                outletNpsInMain: 6,
+                set: 150,
+                backpressure: 150,
+                inletNominal: RationalNumber
+                    .MixedNumber(7, 3, 4),
+                outletNominal: RationalNumber.MixedNumber(8, 1, 4),
+                combination: false);
+            
+            internal static readonly ValveAndFlange Po2B = new ValveAndFlange(
+                previous: Po1B,
+                flangeArea: null,
+                orificeArea: null,
+                inletNpsInMain: new int?(300),
+                outletNpsInMain: null,
+                inletNominal: null,
+                outletNominal: null,
+                combination: null);
+            
+            internal static readonly ValveAndFlange Po3B = new ValveAndFlange(
+                previous: Po2B,
+                flangeArea: null,
+                orificeArea: null,
+                inletNpsInMain: new int?(600),
+                outletNpsInMain: null,
+                inletNominal: null,
+                outletNominal: null,
+                combination: null);
+            
+            internal static readonly ValveAndFlange Po4B = new ValveAndFlange(
+                previous: Po3B,
+                flangeArea: null,
+                inletNpsInMain: new int?(900),
+                outletNpsInMain: new int?(300),
+                inletNominal: RationalNumber
+                    .MixedNumber(9, 13, 16),
+                outletNominal: RationalNumber
+                    .MixedNumber(9, 3, 16),
+                orificeArea: null,
+                combination: null);
+            internal static readonly ValveAndFlange Po5B = new ValveAndFlange(
+                previous: Po4B,
+                flangeArea: null,
+                orificeArea: null,
+                inletNpsInMain: new int?(1500),
+                outletNpsInMain: null,
+                inletNominal: null,
+                outletNominal: null,
+                combination: null);
+
+            #endregion
+        }
+        #endregion
+
+        /// <summary>
+        /// Table Node_1_(M_US)
+        /// </summary>
+        internal partial class MBuilder : Node1Builder
+        {
+            public MBuilder(ApiTables parent)
+                : base(parent, true)
+            {
+            }
+
+            protected override ValveAndFlange[] SlCarbonSteelVafs =>
+                new[]
+                {
+                    Sl1,
+                    Sl2Lw,
+                    Sl2,
+                    Sl3,
+                    Sl4,
+                };
+            
+            protected override NodeA3Values SlCarbonSteelSetPressureLimits =>
+                new NodeA3Values
+                {
+                    { new TemperatureRange(-20, 100),  new[] { Tuple.Create(285, true), Tuple.Create(285, false), Tuple.Create(740, true), Tuple.Create(1100, false), Tuple.Create(1100, false) } },
+                    { new TemperatureRange(101, 450),  new[] { Tuple.Create(185, true), Tuple.Create(285, false), Tuple.Create(620, true), Tuple.Create(1100, false), Tuple.Create(1100, false) } },
+                    { new TemperatureRange(451, 800),  new[] { Tuple.Create(80, true), Tuple.Create(285, false), Tuple.Create(410, true), Tuple.Create(825, true), Tuple.Create(1100, false) } }
+                };
+
+            protected override Tuple<int, bool>[] ConventionalCarbonSteelBackpressureLimits =>
+                new[]
+                {
+                    Tuple.Create(285, true),
+                    Tuple.Create(285, true),
+                    Tuple.Create(285, true),
+                    Tuple.Create(285, true),
+                    Tuple.Create(285, true)
+                };
+
+            protected override int[] BellowsCarbonSteelBackpressureLimits => new[] { 80, 80, 160, 160, 160 };
+
+            protected override ValveAndFlange[] SlChromeMolyVafs =>
+                new[]
+                {
+                    Sl2,
+                    Sl3,
+                    Sl4
+                };
+
+            protected override NodeA3Values SlChromeMolySetPressureLimits =>
+                new NodeA3Values
+                {
+                    { new TemperatureRange(ChromeMolyMinTemperature, 800), new[] { Tuple.Create(510, true), Tuple.Create(1000, false), Tuple.Create(1100, false) } },
+                    { new TemperatureRange(801, 1000), new[] { Tuple.Create(215, true), Tuple.Create(430, true), Tuple.Create(650, true) } }
+                };
+
+            protected override Tuple<int, bool>[] ConventionalChromeMolyBackpressureLimits =>
+                new[]
+                {
+                    Tuple.Create(290, true),
+                    Tuple.Create(290, true),
+                    Tuple.Create(290, true)
+                };
+            
+            protected override int[] BellowsChromeMolyBackpressureLimits => new[] { 160, 160, 160 };
+
+            protected override ValveAndFlange[] SlAusteniticVafs =>
+                new[]
+                {
+                    Sl1,
+                    Sl2Lw,
+                    Sl2,
+                    Sl3,
+                };
+
+            protected override NodeA3Values SlAusteniticSetPressureLimits =>
+                new NodeA3Values
+                {
+                    { new TemperatureRange(-450, -76), new[] { Tuple.Create(275, true), Tuple.Create(275, false), Tuple.Create(525, false), Tuple.Create(600, false) } },
+                    { new TemperatureRange(-75, 100),  new[] { Tuple.Create(275, true), Tuple.Create(275, false), Tuple.Create(720, true), Tuple.Create(1100, false) } },
+                    { new TemperatureRange(101, 450),  new[] { Tuple.Create(180, true), Tuple.Create(275, false), Tuple.Create(495, true), Tuple.Create(990, true) } },
+                    { new TemperatureRange(451, 800),  new[] { Tuple.Create(80, true), Tuple.Create(275, false), Tuple.Create(420, true), Tuple.Create(845, true) } },
+                    { new TemperatureRange(801, 1000), new[] { Tuple.Create(20, true), Tuple.Create(275, false), Tuple.Create(365, true), Tuple.Create(725, true) } },
+                };
+
+            protected override Tuple<int, bool>[] ConventionalAusteniticBackpressureLimits =>
+                new[]
+                {
+                    Tuple.Create(275, true),
+                    Tuple.Create(275, true),
+                    Tuple.Create(275, true),
+                    Tuple.Create(275, true)
+                };
+            
+            protected override int[] BellowsAusteniticBackpressureLimits => new[] { 80, 80, 160, 160 };
+
+            protected override ValveAndFlange[] SlNiCuVafs =>
+                new[]
+                {
+                    Sl1,
+                    Sl2Lw,
+                    Sl2,
+                    Sl3,
+                    Sl4
+                };
+
+            protected override NodeA3Values SlNiCuSetPressureLimits =>
+                new NodeA3Values
+                {
+                    { new TemperatureRange(-20, 100),   new[] { Tuple.Create(230, true), Tuple.Create(230, false), Tuple.Create(600, true), Tuple.Create(1100, false), Tuple.Create(1100, false) } },
+                    { new TemperatureRange(101, 450),   new[] { Tuple.Create(175, true), Tuple.Create(230, false), Tuple.Create(475, true), Tuple.Create(945, true), Tuple.Create(1100, false) } },
+                    { new TemperatureRange(451, 800),   new[] { Tuple.Create(80, true), Tuple.Create(230, false), Tuple.Create(460, true), Tuple.Create(915, true), Tuple.Create(1100, false) } },
+                    { new TemperatureRange(801, 900),   new[] { Tuple.Create(50, true), Tuple.Create(230, false), Tuple.Create(275, true), Tuple.Create(550, true), Tuple.Create(825, true) } },
+                };
+
+            protected override Tuple<int, bool>[] ConventionalNiCuBackpressureLimits =>
+                new[]
+                {
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true)
+                };
+
+            protected override int[] BellowsNiCuBackpressureLimits => new[] { 80, 80, 160, 160, 160 };
+
+            protected override ValveAndFlange[] SlAlloy20Vafs =>
+                SlCarbonSteelVafs;
+
+            protected override NodeA3Values SlAlloy20SetPressureLimits =>
+                new NodeA3Values
+                {
+                    { new TemperatureRange(-20, 100),   new[] { Tuple.Create(230, true), Tuple.Create(230, false), Tuple.Create(600, true), Tuple.Create(1100, false), Tuple.Create(1100, false) } },
+                    { new TemperatureRange(101, 300),   new[] { Tuple.Create(180, true), Tuple.Create(180, false), Tuple.Create(465, true), Tuple.Create(930, true), Tuple.Create(1100, false) } }
+                };
+
+            protected override Tuple<int, bool>[] ConventionalAlloy20BackpressureLimits =>
+                new[]
+                {
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true),
+                    Tuple.Create(230, true)
+                };
+
+            protected override int[] BellowsAlloy20BackpressureLimits => new[] { 80, 80, 160, 160, 160 };
+
+            internal override ValveAndFlange[] PoValveAndFlanges =>
+                new[]
+                {
+                    Po1,
+                    Po2,
+                    Po3,
+                    Po4,
+                    Po5
+                };
+
+            internal override int[] PoSetIndices =>
+                new[]
+                {
+                    0, 1, 2, 3, 4
+                };
+
+            internal override int[] PoBackIndices =>
+                new[]
+                {
+                    0, 0, 0, 1, 1
+                };
+        }
+    }
+}

@@ -1,0 +1,744 @@
+using System;
+using BelneLia.EquipmentAnalysis.Resources;
+
+namespace BelneLia.EquipmentAnalysis.Engine
+{
+    public partial class ApiTables5thEd : ApiTables
+    {
+        private readonly Node1Builder _D;
+        private readonly Node1Builder _E;
+        private readonly Node1Builder _F;
+        private readonly Node1Builder _G;
+        private readonly Node1Builder _H;
+        private readonly Node1Builder _J;
+        private readonly Node1Builder _K;
+        private readonly Node1Builder _L;
+        private readonly Node1Builder _M;
+        private readonly Node1Builder _N;
+        private readonly Node1Builder _P;
+        private readonly Node1Builder _Q;
+        private readonly Node1Builder _R;
+        private readonly Node1Builder _T;
+
+        public ApiTables5thEd()
+        {
+            _D = new DBuilder(this);
+            _E = new EBuilder(this);
+            _F = new FBuilder(this);
+            _G = new GBuilder(this);
+            _H = new HBuilder(this);
+            _J = new JBuilder(this);
+            _K = new KBuilder(this);
+            _L = new LBuilder(this);
+            _M = new MBuilder(this);
+            _N = new NBuilder(this);
+            _P = new PBuilder(this);
+            _Q = new QBuilder(this);
+            _R = new RBuilder(this);
+            _T = new TBuilder(this);
+        }
+
+        internal override Node1Builder GetDBuilder() { return _D; }
+        internal override Node1Builder GetEBuilder() { return _E; }
+        internal override Node1Builder GetFBuilder() { return _F; }
+        internal override Node1Builder GetGBuilder() { return _G; }
+        internal override Node1Builder GetHBuilder() { return _H; }
+        internal override Node1Builder GetJBuilder() { return _J; }
+        internal override Node1Builder GetKBuilder() { return _K; }
+        internal override Node1Builder GetLBuilder() { return _L; }
+        internal override Node1Builder GetMBuilder() { return _M; }
+        internal override Node1Builder GetNBuilder() { return _N; }
+        internal override Node1Builder GetPBuilder() { return _P; }
+        internal override Node1Builder GetQBuilder() { return _Q; }
+        internal override Node1Builder GetRBuilder() { return _R; }
+        internal override Node1Builder GetTBuilder() { return _T; }
+
+        private static readonly NodeA3Values _Carbon4Values;
+        internal override NodeA3Values GetCarbon4Values() { return _Carbon4Values; }
+        private static readonly int[] _CarbonB3Values;
+        internal override int[] GetCarbonB3Values() { return _CarbonB3Values; }
+        private static readonly int[] _NonCarbonB3Values;
+        internal override int[] GetAusteniticB3Values() { return _NonCarbonB3Values; }
+        internal override int[] GetNonSteelB3Values() { return _NonCarbonB3Values; }
+        private static readonly NodeA3Values _Austenitic4Values;
+        internal override NodeA3Values GetAustenitic4Values() { return _Austenitic4Values; }
+        private static readonly NodeA3Values _NiCu4Values;
+        internal override NodeA3Values GetNiCu4Values() { return _NiCu4Values; }
+        private static readonly NodeA3Values _Alloy204Values;
+        internal override NodeA3Values GetAlloy204Values() { return _Alloy204Values; }
+
+        static ApiTables5thEd()
+        {
+            var carbon4Values = new NodeA3Values();
+            carbon4Values.Add(new TemperatureRange(-20, 100),
+                new[]
+                {
+                    Tuple.Create(285, false), // CS Class 150 
+                    Tuple.Create(740, false), // CS Class 300 
+                    Tuple.Create(1480, false), // CS Class 600
+                    Tuple.Create(2220, false), // CS Class 900 
+                    Tuple.Create(3705, false), // CS Class 1500 
+                    Tuple.Create(6170, false)  // CS Class 2500 
+                }
+            );
+
+            carbon4Values.Add(new TemperatureRange(101, 500),
+                new[]
+                {
+                    Tuple.Create(170, false), // CS Class 150 
+                    Tuple.Create(600, false), // CS Class 300 
+                    Tuple.Create(1200, false), // CS Class 600 
+                    Tuple.Create(1795, false), // CS Class 900 
+                    Tuple.Create(2995, false), // CS Class 1500 
+                    Tuple.Create(4990, false)  // CS Class 2500 
+                }
+            );
+
+            _Carbon4Values = carbon4Values;
+
+            _CarbonB3Values = new[] { 285, 740, 1480 };
+
+            _NonCarbonB3Values = new[] { 275, 720, 1440 };
+
+            var austenitic4Values = new NodeA3Values();
+            austenitic4Values.Add(new TemperatureRange(-450, -21),
+                new[]
+                {
+                    Tuple.Create(275, false), // SS Class 150 
+                    Tuple.Create(720, false), // SS Class 300 
+                    Tuple.Create(1440, false), // SS Class 600
+                    Tuple.Create(2160, false), // SS Class 900 
+                    Tuple.Create(3600, false), // SS Class 1500 
+                    Tuple.Create(6000, false)  // SS Class 2500 
+                }
+            );
+
+            austenitic4Values.Add(new TemperatureRange(-20, 100),
+                new[]
+                {
+                    Tuple.Create(275, false), // SS Class 150 
+                    Tuple.Create(720, false), // SS Class 300 
+                    Tuple.Create(1440, false), // SS Class 600
+                    Tuple.Create(2160, false), // SS Class 900 
+                    Tuple.Create(3600, false), // SS Class 1500 
+                    Tuple.Create(6000, false)  // SS Class 2500 
+                }
+            );
+
+            austenitic4Values.Add(new TemperatureRange(101, 500),
+                new[]
+                {
+                    Tuple.Create(170, false), // SS Class 150 
+                    Tuple.Create(480, false), // SS Class 300 
+                    Tuple.Create(955, false), // SS Class 600 
+                    Tuple.Create(1435, false), // SS Class 900 
+                    Tuple.Create(2390, false), // SS Class 1500 
+                    Tuple.Create(3980, false)  // SS Class 2500 
+                }
+            );
+
+            _Austenitic4Values = austenitic4Values;
+
+            var niCu4Values = new NodeA3Values();
+            niCu4Values.Add(new TemperatureRange(-20, 500),
+                new[]
+                {
+                    Tuple.Create(140, false), // NiCu Class 150 
+                    Tuple.Create(360, false), // NiCu Class 300 
+                    Tuple.Create(720, false), // NiCu Class 600
+                    Tuple.Create(1080, false), // NiCu Class 900 
+                    Tuple.Create(1800, false), // NiCu Class 1500 
+                    Tuple.Create(3000, false)  // NiCu Class 2500 
+                }
+            );
+
+            _NiCu4Values = niCu4Values;
+
+            var alloy204Values = new NodeA3Values();
+            alloy204Values.Add(new TemperatureRange(-20, 100),
+                new[]
+                {
+                    Tuple.Create(230, false), // Alloy 20 Class 150 
+                    Tuple.Create(600, false), // Alloy 20 Class 300 
+                    Tuple.Create(1200, false), // Alloy 20 Class 600
+                    Tuple.Create(1800, false), // Alloy 20 Class 900 
+                    Tuple.Create(3000, false), // Alloy 20 Class 1500 
+                    Tuple.Create(5000, false)  // Alloy 20 Class 2500 
+                }
+            );
+            alloy204Values.Add(new TemperatureRange(101, 300),
+                new[]
+                {
+                    Tuple.Create(180, false), // Alloy 20 Class 150 
+                    Tuple.Create(465, false), // Alloy 20 Class 300 
+                    Tuple.Create(930, false), // Alloy 20 Class 600 
+                    Tuple.Create(1395, false), // Alloy 20 Class 900 
+                    Tuple.Create(2330, false), // Alloy 20 Class 1500 
+                    Tuple.Create(3880, false)  // Alloy 20 Class 2500 
+                }
+            );
+
+            _Alloy204Values = alloy204Values;
+        }
+
+        internal class DBuilder : Node1Builder
+        {
+            public DBuilder(ApiTables parent) : base(parent, false) { }
+
+            protected override ValveAndFlange[] SlCarbonSteelVafs
+            {
+                get { return new[] { Sl1, Sl2lw, Sl2, Sl3, Sl4, Sl5, Sl6 }; }
+            }
+
+            protected override NodeA3Values SlCarbonSteelSetPressureLimits
+            {
+                get
+                {
+                    var lowTempLimit = new NodeA3Values();
+
+                    lowTempLimit.Add(new TemperatureRange(-20, 100),
+                        new[]
+                        {
+                            Tuple.Create(285, true), // CS Class 150 LW0 (2.1.2a)
+                            Tuple.Create(285, true), // CS Class 150 LW (2.1.2a)
+                            Tuple.Create(740, true), // CS Class 300   
+                            Tuple.Create(1480, true), // CS Class 600
+                            Tuple.Create(2220, true), // CS Class 900   
+                            Tuple.Create(3705, true), // CS Class 1500   
+                            Tuple.Create(6000, true)  // CS Class 2500 (2.1.2b)
+                        }
+                    );
+
+                    lowTempLimit.Add(new TemperatureRange(101, 450),
+                        new[]
+                        {
+                            Tuple.Create(185, true), // CS Class 150
+                            Tuple.Create(285, true), // CS Class 300 
+                            Tuple.Create(615, true), // CS Class 600 
+                            Tuple.Create(1235, true), // CS Class 900 
+                            Tuple.Create(1845, true), // CS Class 1500   
+                            Tuple.Create(3080, true), // CS Class 2500 (2.1.2b) 
+                            Tuple.Create(5135, true)  // CS Class 4500 (2.1.2c)
+                        }
+                    );
+
+                    lowTempLimit.Add(new TemperatureRange(451, 800),
+                        new[]
+                        {
+                            Tuple.Create(80, true), // CS Class 150 
+                            Tuple.Create(285, true), // CS Class 300
+                            Tuple.Create(410, true), // CS Class 600 
+                            Tuple.Create(825, true), // CS Class 900
+                            Tuple.Create(1235, true), // CS Class 1500   
+                            Tuple.Create(2060, true), // CS Class 2500 
+                            Tuple.Create(3430, true)  // CS Class 4500 
+                        }
+                    );
+
+                    return lowTempLimit;
+                }
+            }
+
+            protected override Tuple<int, bool>[] ConventionalCarbonSteelBackpressureLimits
+            {
+                get
+                {
+                    return new[]
+                    {
+                        Tuple.Create(285, true), // CS Class 150 LW0 (2.1.2a)
+                        Tuple.Create(285, true), // CS Class 150 LW (2.1.2a)
+                        Tuple.Create(285, true), // CS Class 300   
+                        Tuple.Create(285, true), // CS Class 600   
+                        Tuple.Create(600, true), // CS Class 900   
+                        Tuple.Create(600, true), // CS Class 1500   
+                        Tuple.Create(740, true)  // CS Class 2500
+                    };
+                }
+            }
+
+            protected override int[] BellowsCarbonSteelBackpressureLimits
+            {
+                get { return new[] { 230, 230, 230, 230, 500, 500, 500 }; }
+            }
+
+            protected override ValveAndFlange[] SlChromeMolyVafs
+            {
+                get { return new[] { Sl2, Sl3, Sl4, Sl5, Sl6 }; }
+            }
+
+            protected override NodeA3Values SlChromeMolySetPressureLimits
+            {
+                get
+                {
+                    var lowTemp = new NodeA3Values();
+
+                    lowTemp.Add(new TemperatureRange(ChromeMolyMinTemperature, 800),
+                        new[]
+                        {
+                            Tuple.Create(510, true), // Class 300 
+                            Tuple.Create(1015, true),// Class 600 
+                            Tuple.Create(1525, true),// Class 900 
+                            Tuple.Create(2540, true),// Class 1500  
+                            Tuple.Create(4230, true) // Class 2500 
+                        }
+                    );
+
+                    lowTemp.Add(new TemperatureRange(801, 1000),
+                        new[]
+                        {   
+                            Tuple.Create(215, true), // Class 300 
+                            Tuple.Create(430, true), // Class 600
+                            Tuple.Create(650, true), // Class 900 
+                            Tuple.Create(1080, true), // Class 1500   
+                            Tuple.Create(1800, true) // Class 2500 
+                        }
+                    );
+
+                    return lowTemp;
+                }
+            }
+
+            protected override Tuple<int, bool>[] ConventionalChromeMolyBackpressureLimits
+            {
+                get
+                {
+                    return new[]
+                    { 
+                        Tuple.Create(285, true), // Class 150 
+                        Tuple.Create(285, true), // Class 300 
+                        Tuple.Create(600, true), // Class 600 
+                        Tuple.Create(600, true), // Class 900 
+                        Tuple.Create(740, true)  // Class 1500 and 2500 
+                    };
+                }
+            }
+
+            protected override int[] BellowsChromeMolyBackpressureLimits
+            {
+                get { return new[] { 230, 230, 500, 500, 500 }; }
+            }
+
+            protected override ValveAndFlange[] SlAusteniticVafs
+            {
+                get { return new[] { Sl1, Sl2lw, Sl2, Sl3, Sl4, Sl5, Sl6 }; }
+            }
+
+            protected override NodeA3Values SlAusteniticSetPressureLimits
+            {
+                get
+                {
+                    var lowTemp = new NodeA3Values();
+
+                    lowTemp.Add(new TemperatureRange(-450, -76),
+                        new[]
+                        {
+                            Tuple.Create(275, true), // Class 150 LW0 (2.1.2a)
+                            Tuple.Create(275, true), // Class 150 LW (2.1.2a)
+                            Tuple.Create(720, true), // Class 300 
+                            Tuple.Create(1440, true), // Class 600 
+                            Tuple.Create(2160, true), // Class 900 
+                            Tuple.Create(3600, true), // Class 1500   
+                            Tuple.Create(4000, true) // Class 2500 
+                        }
+                    );
+
+                    lowTemp.Add(new TemperatureRange(-75, 100),
+                        new[]
+                        {
+                            Tuple.Create(275, true), // Class 150 LW0 (2.1.2a)
+                            Tuple.Create(275, true), // Class 150 LW (2.1.2a)
+                            Tuple.Create(720, true), // Class 300 
+                            Tuple.Create(1440, true), // Class 600 
+                            Tuple.Create(2160, true), // Class 900 
+                            Tuple.Create(3600, true), // Class 1500   
+                            Tuple.Create(6000, true) // Class 2500 
+                        }
+                    );
+
+                    lowTemp.Add(new TemperatureRange(101, 450),
+                       new[]
+                       {
+                            Tuple.Create(180, true), // Class 150 
+                            Tuple.Create(180, true), // Class 300 
+                            Tuple.Create(495, true), // Class 600 
+                            Tuple.Create(990, true), // Class 900 
+                            Tuple.Create(1485, true), // Class 1500   
+                            Tuple.Create(2480, true), // Class 2500 
+                            Tuple.Create(4130, true) // Class 4500 
+                       }
+                   );
+
+                    lowTemp.Add(new TemperatureRange(451, 800),
+                       new[]
+                       {
+                            Tuple.Create(80, true), // Class 150 
+                            Tuple.Create(80, true), // Class 300 
+                            Tuple.Create(420, true), // Class 600 
+                            Tuple.Create(845, true), // Class 900 
+                            Tuple.Create(1265, true), // Class 1500   
+                            Tuple.Create(2110, true), // Class 2500 
+                            Tuple.Create(3520, true) // Class 4500 
+                       }
+                   );
+
+                    lowTemp.Add(new TemperatureRange(801, 1000),
+                       new[]
+                       {
+                            Tuple.Create(20, true), // Class 150 
+                            Tuple.Create(20, true), // Class 300 
+                            Tuple.Create(350, true), // Class 600 
+                            Tuple.Create(700, true), // Class 900 
+                            Tuple.Create(1050, true), // Class 1500   
+                            Tuple.Create(1750, true), // Class 2500 
+                            Tuple.Create(2915, true) // Class 4500 
+                       }
+                   );
+
+                    return lowTemp;
+                }
+            }
+
+            protected override Tuple<int, bool>[] ConventionalAusteniticBackpressureLimits
+            {
+                get
+                {
+                    return new[]
+                    {   
+                        Tuple.Create(275, true), // Class 150 LW0 (2.1.2a)
+                        Tuple.Create(275, true), // Class 150 LW (2.1.2a)
+                        Tuple.Create(275, true), // Class 300 
+                        Tuple.Create(275, true), // Class 600
+                        Tuple.Create(600, true), // Class 900 
+                        Tuple.Create(600, true), // Class 1500   
+                        Tuple.Create(720, true) // Class 2500 
+                    };
+                }
+            }
+
+            protected override int[] BellowsAusteniticBackpressureLimits
+            {
+                get { return new[] { 230, 230, 230, 230, 500, 500, 500 }; }
+            }
+
+            protected override ValveAndFlange[] SlNiCuVafs
+            {
+                get { return new[] { Sl1, Sl2lw, Sl2, Sl3 }; }
+            }
+
+            protected override NodeA3Values SlNiCuSetPressureLimits
+            {
+                get
+                {
+                    var lowTemp = new NodeA3Values();
+
+                    lowTemp.Add(new TemperatureRange(-20, 600),
+                        new[]
+                        {
+                            Tuple.Create(140, true), // Class 150 LW0 (2.1.2a)
+                            Tuple.Create(140, true), // Class 150 LW (2.1.2a)
+                            Tuple.Create(360, true), // Class 300 
+                            Tuple.Create(720, true)  // Class 600 
+                        }
+                    );
+
+                    return lowTemp;
+                }
+            }
+
+            protected override Tuple<int, bool>[] ConventionalNiCuBackpressureLimits
+            {
+                get
+                {
+                    return new[]
+                    {   
+                        Tuple.Create(140, true), // Class 150 LW0 (2.1.2a)
+                        Tuple.Create(140, true), // Class 150 LW (2.1.2a)
+                        Tuple.Create(140, true), // Class 300   
+                        Tuple.Create(140, true) // Class 600 
+                    };
+                }
+            }
+
+            protected override int[] BellowsNiCuBackpressureLimits
+            {
+                get { return new[] { 140, 140, 140, 140 }; }
+            }
+
+            protected override ValveAndFlange[] SlAlloy20Vafs
+            {
+                get { return new[] { Sl1, Sl2lw, Sl2, Sl3, Sl4, Sl5, Sl6 }; }
+            }
+
+            protected override NodeA3Values SlAlloy20SetPressureLimits
+            {
+                get
+                {
+                    var lowTemp = new NodeA3Values();
+
+                    lowTemp.Add(new TemperatureRange(-20, 100),
+                        new[]
+                        {   
+                            Tuple.Create(230, true),  // Class 150 LW0 (2.1.2a) 
+                            Tuple.Create(230, true),  // Class 150 LW (2.1.2a) 
+                            Tuple.Create(600, true),  // Class 300 
+                            Tuple.Create(1200, true), // Class 600 
+                            Tuple.Create(1800, true), // Class 900 
+                            Tuple.Create(3000, true), // Class 1500   
+                            Tuple.Create(5000, true)  // Class 2500 
+                        }
+                    );
+
+                    lowTemp.Add(new TemperatureRange(101, 300),
+                        new[]
+                        {   
+                            Tuple.Create(180, true), // Class 150 
+                            Tuple.Create(180, true), // Class 300 
+                            Tuple.Create(465, true), // Class 600 
+                            Tuple.Create(930, true), // Class 900 
+                            Tuple.Create(1395, true), // Class 1500   
+                            Tuple.Create(2330, true), // Class 2500 
+                            Tuple.Create(3880, true) // Class 4500 
+                        }
+                    );
+
+                    return lowTemp;
+                }
+            }
+
+            protected override Tuple<int, bool>[] ConventionalAlloy20BackpressureLimits
+            {
+                get
+                {
+                    return new[]
+                    { 
+                        Tuple.Create(230, true), // Class 150 LW0 (2.1.2a)
+                        Tuple.Create(230, true), // Class 150 LW (2.1.2a)
+                        Tuple.Create(230, true), // Class 300 
+                        Tuple.Create(230, true), // Class 600 
+                        Tuple.Create(600, true), // Class 900 
+                        Tuple.Create(600, true), // Class 1500   
+                        Tuple.Create(600, true) // Class 2500 or 4500
+                    };
+                }
+            }
+
+            protected override int[] BellowsAlloy20BackpressureLimits
+            {
+                get { return new[] { 230, 230, 230, 230, 500, 500, 500 }; }
+            }
+
+            internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
+                1,
+                2,
+                150, // Class
+                150, // LbsPerSqIn
+                RationalNumber.MixedNumber(4, 1, 8), // GasketComplexWidth
+                RationalNumber.MixedNumber(4, 1, 2), // GasketContactWidth
+                false // IsLapJoint
+                );
+            internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(
+                Sl1, // Node 3
+                null, // RF diameter
+                null, // RF increment step
+                300, // Class
+                null, // LbsPerSqIn
+                null, // GasketContactDiameter
+                null, // GasketComplexWidth
+                null // IsLapJoint
+                );
+            internal static readonly ValveAndFlange Sl2lw = new ValveAndFlange(
+                Sl2, // Node 3
+                null, // RF diameter
+                null, // RF increment step
+                null, // Class
+                null, // LbsPerSqIn
+                null, // GasketContactDiameter
+                null, // GasketComplexWidth
+                true// IsLapJoint
+                );
+            internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(
+                Sl2, // Node 3
+                null, // RF diameter
+                null, // RF increment step
+                600, // Class
+                null, // LbsPerSqIn
+                null, // GasketContactDiameter
+                null, // GasketComplexWidth
+                null // IsLapJoint
+                );
+            internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(
+                Sl3, // Node 3
+                RationalNumber.MixedNumber(1, 1, 2), // RF diameter
+                null, // RF increment step
+                900, // Class
+                300, // LbsPerSqIn
+                null, // GasketContactDiameter
+                RationalNumber.MixedNumber(5, 1, 2), // GasketComplexWidth
+                null // IsLapJoint
+                );
+            internal static readonly ValveAndFlange Sl5 = new ValveAndFlange(
+                Sl4, // Node 3
+                null, // RF diameter
+                null, // RF increment step
+                1500, // Class
+                null, // LbsPerSqIn
+                null, // GasketContactDiameter
+                null, // GasketComplexWidth
+                null // IsLapJoint
+                );
+            internal static readonly ValveAndFlange Sl6 = new ValveAndFlange(
+                Sl5, // Node 3
+                null, // RF diameter
+                3, // RF increment step
+                2500, // Class
+                null, // LbsPerSqIn
+                RationalNumber.MixedNumber(5, 1, 2), // GasketContactDiameter
+                7, // GasketComplexWidth
+                null // IsLapJoint
+                );
+
+            internal static readonly ValveAndFlange Po1S = Sl1;
+            internal static readonly ValveAndFlange Po2S = new ValveAndFlange(
+                Po1S, // Node 3
+                null, // RF diameter
+                null, // RF increment step
+                300, // Class
+                null, // LbsPerSqIn
+                RationalNumber.MixedNumber(4, 3, 8), // GasketContactDiameter
+                null, // GasketComplexWidth
+                null // IsLapJoint
+                );
+            internal static readonly ValveAndFlange Po3S = new ValveAndFlange(
+                Po2S, // Node 3
+                null, // RF diameter
+                null, // RF increment step
+                600, // Class
+                null, // LbsPerSqIn
+                null, // GasketContactDiameter
+                null, // GasketComplexWidth
+                null // IsLapJoint
+                );
+            internal static readonly ValveAndFlange Po4S = new ValveAndFlange(
+                Po3S, // Node 3
+                null, // RF diameter
+                null, // RF increment step
+                900, // Class
+                300, // LbsPerSqIn
+                RationalNumber.MixedNumber(4, 15, 16), // GasketContactDiameter
+                RationalNumber.MixedNumber(4, 3, 4), // GasketComplexWidth
+                null // IsLapJoint
+                );
+            internal static readonly ValveAndFlange Po5S = new ValveAndFlange(
+                Po4S, // Node 3
+                null, // RF diameter
+                null, // RF increment step
+                1500, // Class
+                null, // LbsPerSqIn
+                null, // GasketContactDiameter
+                null, // GasketComplexWidth
+                null // IsLapJoint
+                );
+            internal static readonly ValveAndFlange Po6S = new ValveAndFlange(
+                Po5S, // Node 3
+                null, // RF diameter
+                null, // RF increment step
+                2500, // Class
+                null, // LbsPerSqIn
+                null, // GasketContactDiameter
+                null, // GasketComplexWidth
+                null // IsLapJoint
+                );
+
+            internal static readonly ValveAndFlange Po1B = new ValveAndFlange(
+                Po1S, // Node 3
+                RationalNumber.MixedNumber(1, 1, 2), // RF diameter
+                null, // RF increment step
+                null, // Class
+                null, // LbsPerSqIn
+                RationalNumber.MixedNumber(4, 7, 8), // GasketContactDiameter
+                RationalNumber.MixedNumber(4, 3, 4), // GasketComplexWidth
+                null // IsLapJoint
+                );
+            internal static readonly ValveAndFlange Po2B = new ValveAndFlange(
+                Po1B, // Node 3
+                null, // RF diameter
+                null, // RF increment step
+                300, // Class
+                null, // LbsPerSqIn
+                null, // GasketContactDiameter
+                null, // GasketComplexWidth
+                null // IsLapJoint
+                );
+            internal static readonly ValveAndFlange Po3B = new ValveAndFlange(
+                Po2B, // Node 3
+                null, // RF diameter
+                null, // RF increment step
+                600, // Class
+                null, // LbsPerSqIn
+                null, // GasketContactDiameter
+                null, // GasketComplexWidth
+                null // IsLapJoint
+                );
+            internal static readonly ValveAndFlange Po4B = new ValveAndFlange(
+                Po3B, // Node 3
+                null, // RF diameter
+                null, // RF increment step
+                900, // Class
+                300, // LbsPerSqIn
+                RationalNumber.MixedNumber(5, 7, 8), // GasketContactDiameter
+                RationalNumber.MixedNumber(5, 1, 2), // GasketComplexWidth
+                null // IsLapJoint
+                );
+            internal static readonly ValveAndFlange Po5B = new ValveAndFlange(
+                Po4B, // Node 3
+                null, // RF diameter
+                null, // RF increment step
+                1500, // Class
+                null, // LbsPerSqIn
+                null, // GasketContactDiameter
+                null, // GasketComplexWidth
+                null // IsLapJoint
+                );
+            internal static readonly ValveAndFlange Po6B = new ValveAndFlange(
+                Po5B, // Node 3
+                null, // RF diameter
+                null, // RF increment step
+                2500, // Class
+                null, // LbsPerSqIn
+                null, // GasketContactDiameter
+                null, // GasketComplexWidth
+                null // IsLapJoint
+                );
+
+            internal override ValveAndFlange[] PoValveAndFlanges
+            {
+                get { return new[] { Po1S, Po2S, Po3S, Po4S, Po5S, Po6S, Po1B, Po2B, Po3B, Po4B, Po5B, Po6B }; }
+            }
+
+            internal override int[] PoSetIndices
+            {
+                get { return new[] { 0, 1, 2, 3, 4, 5, 0, 1, 2, 3, 4, 5 }; }
+            }
+
+            internal override int[] PoBackIndices
+            {
+                get { return new[] { 0, 0, 0, 1, 1, 1, 0, 0, 0, 1, 1, 1 }; }
+            }
+        }
+
+        internal class EBuilder : DBuilder
+        {
+            public EBuilder(ApiTables parent) : base(parent) { }
+        }
+
+        internal partial class FBuilder : Node1Builder
+        {
+            public FBuilder(ApiTables parent) : base(parent, false) { }
+
+            protected override ValveAndFlange[] SlCarbonSteelVafs
+            {
+                get { return new[] { Sl1, Sl2, Sl3, Sl4, Sl5, Sl6, Sl7 }; }
+            }
+        }
+    }
+}
