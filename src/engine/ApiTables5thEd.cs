@@ -15,15 +15,15 @@ namespace BelneLia.EquipmentAnalysis.Engine
 			internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
 				(RationalNumber)4, (RationalNumber)6, 150, 150, (RationalNumber)7,
 				RationalNumber.MixedNumber(7, 1, 4), false);
-			internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, lb: 300);
-			internal static readonly ValveAndFlange Sl2lw = new ValveAndFlange(Sl1, lb: 300, lined: true);
-			internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, lb: 600, oft: (RationalNumber)8);
-			internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(Sl3, lb: 900, ift: RationalNumber.MixedNumber(7, 3, 4), oft: RationalNumber.MixedNumber(8, 3, 4));
-			internal static readonly ValveAndFlange Po1 = new ValveAndFlange(Sl1, ift: RationalNumber.MixedNumber(7, 3, 4), oft: RationalNumber.MixedNumber(8, 1, 4));
-			internal static readonly ValveAndFlange Po2 = new ValveAndFlange(Po1, lb: 300);
-			internal static readonly ValveAndFlange Po3 = new ValveAndFlange(Po2, lb: 600);
-			internal static readonly ValveAndFlange Po4 = new ValveAndFlange(Po3, lb: 900, f: 300, ift: RationalNumber.MixedNumber(9, 13, 16), oft: RationalNumber.MixedNumber(9, 3, 16));
-			internal static readonly ValveAndFlange Po5 = new ValveAndFlange(Po4, lb: 1500);
+			internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, inletFlange: 300);
+			internal static readonly ValveAndFlange Sl2lw = new ValveAndFlange(Sl1, inletFlange: 300, isLightWeight: true);
+			internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, inletFlange: 600, outletCenterToFace: (RationalNumber)8);
+			internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(Sl3, inletFlange: 900, inletCenterToFace: RationalNumber.MixedNumber(7, 3, 4), outletCenterToFace: RationalNumber.MixedNumber(8, 3, 4));
+			internal static readonly ValveAndFlange Po1 = new ValveAndFlange(Sl1, inletCenterToFace: RationalNumber.MixedNumber(7, 3, 4), outletCenterToFace: RationalNumber.MixedNumber(8, 1, 4));
+			internal static readonly ValveAndFlange Po2 = new ValveAndFlange(Po1, inletFlange: 300);
+			internal static readonly ValveAndFlange Po3 = new ValveAndFlange(Po2, inletFlange: 600);
+			internal static readonly ValveAndFlange Po4 = new ValveAndFlange(Po3, inletFlange: 900, outletFlange: 300, inletCenterToFace: RationalNumber.MixedNumber(9, 13, 16), outletCenterToFace: RationalNumber.MixedNumber(9, 3, 16));
+			internal static readonly ValveAndFlange Po5 = new ValveAndFlange(Po4, inletFlange: 1500);
 		}
 
 		/// <summary>
@@ -257,15 +257,15 @@ namespace BelneLia.EquipmentAnalysis.Engine
 			internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
 				(RationalNumber)4, (RationalNumber)6, 150, 150, RationalNumber.MixedNumber(7, 3, 4), 
 				RationalNumber.MixedNumber(8, 1, 4), false);
-			internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, lb: 300);
-			internal static readonly ValveAndFlange Sl2lw = new ValveAndFlange(Sl1, lb: 300, lined: true);
-			internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, lb: 600, oft: RationalNumber.MixedNumber(8, 3, 4));
-			internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(Sl3, lb: 900);
+			internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, inletFlange: 300);
+			internal static readonly ValveAndFlange Sl2lw = new ValveAndFlange(Sl1, inletFlange: 300, isLightWeight: true);
+			internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, inletFlange: 600, outletCenterToFace: RationalNumber.MixedNumber(8, 3, 4));
+			internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(Sl3, inletFlange: 900);
 			internal static readonly ValveAndFlange Po1 = Sl1;
 			internal static readonly ValveAndFlange Po2 = Sl2;
-			internal static readonly ValveAndFlange Po3 = new ValveAndFlange(Po2, lb: 600);
-			internal static readonly ValveAndFlange Po4 = new ValveAndFlange(Po3, lb: 900, f: 300, ift: RationalNumber.MixedNumber(9, 13, 16), oft: RationalNumber.MixedNumber(9, 3, 16));
-			internal static readonly ValveAndFlange Po5 = new ValveAndFlange(Po4, lb: 1500);
+			internal static readonly ValveAndFlange Po3 = new ValveAndFlange(Po2, inletFlange: 600);
+			internal static readonly ValveAndFlange Po4 = new ValveAndFlange(Po3, inletFlange: 900, outletFlange: 300, inletCenterToFace: RationalNumber.MixedNumber(9, 13, 16), outletCenterToFace: RationalNumber.MixedNumber(9, 3, 16));
+			internal static readonly ValveAndFlange Po5 = new ValveAndFlange(Po4, inletFlange: 1500);
 		}
 
 		/// <summary>
@@ -511,13 +511,13 @@ namespace BelneLia.EquipmentAnalysis.Engine
 					carbonSteelSet[Po3S] = Tuple.Create(1305, true);
 					carbonSteelSet[Po5S] = Tuple.Create(3080, true);
 
-					PilotOperatedEncapsulated[ApiValveMaterial.SsLiner].B3[Po5B] = Tuple.Create(1440, true);
-					PilotOperatedEncapsulated[ApiValveMaterial.SsLinerNcs].B3[Po5B] = Tuple.Create(1440, true);
-					PilotOperatedEncapsulated[ApiValveMaterial.JketLiner].B3[Po5B] = Tuple.Create(1440, true);
+					PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].B3[Po5B] = Tuple.Create(1440, true);
+					PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].B3[Po5B] = Tuple.Create(1440, true);
+					PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].B3[Po5B] = Tuple.Create(1440, true);
 
-					PilotOperatedEncapsulated[ApiValveMaterial.SsLiner].Remove(Po3S);
-					PilotOperatedEncapsulated[ApiValveMaterial.SsLiner].Remove(Po5S);
-					PilotOperatedEncapsulated[ApiValveMaterial.SsLinerNcs].Remove(Po3B);
+					PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].Remove(Po3S);
+					PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].Remove(Po5S);
+					PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].Remove(Po3B);
 
 					return PilotOperatedEncapsulated;
 				}

@@ -13,27 +13,27 @@ namespace BelneLia.EquipmentAnalysis.Engine
         {
             internal static readonly ApiTables.ValveAndFlange
                                                     Sl1 = new ValveAndFlange(2, 3, 150, 150, RationalNumber.MixedNumber(5, 3, 8), RationalNumber.MixedNumber(4, 7, 8), false),
-                                                    Sl2 = new ValveAndFlange(Sl1, pVaHomo: 300, pAbHomo: true),
+                                                    Sl2 = new ValveAndFlange(Sl1, inletFlange: 300, isLightWeight: true),
                                                     Sl3 = new ValveAndFlange(3, 4, 300, 150, RationalNumber.MixedNumber(7, 1, 4), RationalNumber.MixedNumber(7, 1, 8), false),
-                                                    Sl4 = new ValveAndFlange(Sl3, pVaHomo: 600),
-                                                    Sl5 = new ValveAndFlange(Sl4, pVaHomo: 900),
-                                                    Sl6 = new ValveAndFlange(Sl5, pVaHomo: 1500, pOrifHomo:300);
+                                                    Sl4 = new ValveAndFlange(Sl3, inletFlange: 600),
+                                                    Sl5 = new ValveAndFlange(Sl4, inletFlange: 900),
+                                                    Sl6 = new ValveAndFlange(Sl5, inletFlange: 1500, outletFlange:300);
 
 
             internal static readonly ApiTables.ValveAndFlange
                                                     Po1S = Sl1,
                                                     Po2S = new ValveAndFlange(Sl2,
-                                                                              pAbHomo: false),
-                                                    Po3S = new ValveAndFlange(Po2S, pVaHomo: 600),
-                                                    Po4S = new ValveAndFlange(Po3S, pVaHomo: 900, pOrifHomo: 300, pVcMinimum: RationalNumber.MixedNumber(6, 9, 16), pVcMaximum: RationalNumber.MixedNumber(6, 3, 4)),
-                                                    Po5S = new ValveAndFlange(Po4S, pVaHomo: 1500),
-                                                    Po6S = new ValveAndFlange(Po5S, pVaHomo: 2500, pVcMinimum: 7);
+                                                                              isLightWeight: false),
+                                                    Po3S = new ValveAndFlange(Po2S, inletFlange: 600),
+                                                    Po4S = new ValveAndFlange(Po3S, inletFlange: 900, outletFlange: 300, inletCenterToFace: RationalNumber.MixedNumber(6, 9, 16), outletCenterToFace: RationalNumber.MixedNumber(6, 3, 4)),
+                                                    Po5S = new ValveAndFlange(Po4S, inletFlange: 1500),
+                                                    Po6S = new ValveAndFlange(Po5S, inletFlange: 2500, inletCenterToFace: 7);
             internal static readonly ApiTables.ValveAndFlange
                                                     Po1B = new ValveAndFlange(3, 4, 150, 150, RationalNumber.MixedNumber(6, 1, 8), RationalNumber.MixedNumber(6, 3, 8), false),
-                                                    Po2B = new ValveAndFlange(Po1B, pVaHomo: 300),
-                                                    Po3B = new ValveAndFlange(Po2B, pVaHomo: 600, pVcMinimum: RationalNumber.MixedNumber(6, 3, 8)),
-                                                    Po4B = new ValveAndFlange(Po3B, pVaHomo: 900, pOrifHomo: 300, pVcMinimum: RationalNumber.MixedNumber(7, 1, 2), pVcMaximum: RationalNumber.MixedNumber(7, 1, 8)),
-                                                    Po5B = new ValveAndFlange(Po4B, pVaHomo: 1500);
+                                                    Po2B = new ValveAndFlange(Po1B, inletFlange: 300),
+                                                    Po3B = new ValveAndFlange(Po2B, inletFlange: 600, inletCenterToFace: RationalNumber.MixedNumber(6, 3, 8)),
+                                                    Po4B = new ValveAndFlange(Po3B, inletFlange: 900, outletFlange: 300, inletCenterToFace: RationalNumber.MixedNumber(7, 1, 2), outletCenterToFace: RationalNumber.MixedNumber(7, 1, 8)),
+                                                    Po5B = new ValveAndFlange(Po4B, inletFlange: 1500);
 
         }
 
@@ -65,9 +65,9 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     NodeA3Values retval = new NodeA3Values();
-                    retval.Add(new TemperatureRange(-20, 100)    , new[]{ ApiTables.T(285, true), ApiTables.T(285, false), ApiTables.T(740, true), ApiTables.T(1480, true), ApiTables.T(2220, true), ApiTables.T(2220, false)});
-                    retval.Add(new TemperatureRange(101, 450)    , new[] { ApiTables.T(185, true), ApiTables.T(285, false), ApiTables.T(620, true), ApiTables.T(1235, true), ApiTables.T(1855, true), ApiTables.T(2220, false) });
-                    retval.Add(new TemperatureRange(451, 800)    , new[] { ApiTables.T(80, true), ApiTables.T(285, false), ApiTables.T(410, true), ApiTables.T(825, true), ApiTables.T(1235, true), ApiTables.T(2055, true) });
+                    retval.Add(new TemperatureRange(-20, 100)    , new[]{ Tuple.Create(285, true), Tuple.Create(285, false), Tuple.Create(740, true), Tuple.Create(1480, true), Tuple.Create(2220, true), Tuple.Create(2220, false)});
+                    retval.Add(new TemperatureRange(101, 450)    , new[] { Tuple.Create(185, true), Tuple.Create(285, false), Tuple.Create(620, true), Tuple.Create(1235, true), Tuple.Create(1855, true), Tuple.Create(2220, false) });
+                    retval.Add(new TemperatureRange(451, 800)    , new[] { Tuple.Create(80, true), Tuple.Create(285, false), Tuple.Create(410, true), Tuple.Create(825, true), Tuple.Create(1235, true), Tuple.Create(2055, true) });
                     return retval;
                 }
             }
@@ -75,7 +75,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    return new[] { ApiTables.T(285, true),  ApiTables.T(285, true), ApiTables.T(285, true), ApiTables.T(285, true), ApiTables.T(285, true), ApiTables.T(600, false) };
+                    return new[] { Tuple.Create(285, true),  Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(600, false) };
                 }
             }
             protected override int[] BellowsCarbonSteelBackpressureLimits
@@ -100,8 +100,8 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     NodeA3Values retval = new NodeA3Values();
-                    retval.Add(new TemperatureRange(ChromeMolyMinTemperature, 800), new[] { ApiTables.T(510, true), ApiTables.T(1015, true), ApiTables.T(1525, true), ApiTables.T(2220, false) });
-                    retval.Add(new TemperatureRange(801, 1000), new[] { ApiTables.T(215, true), ApiTables.T(430, true), ApiTables.T(650, true), ApiTables.T(1080, true) });
+                    retval.Add(new TemperatureRange(ChromeMolyMinTemperature, 800), new[] { Tuple.Create(510, true), Tuple.Create(1015, true), Tuple.Create(1525, true), Tuple.Create(2220, false) });
+                    retval.Add(new TemperatureRange(801, 1000), new[] { Tuple.Create(215, true), Tuple.Create(430, true), Tuple.Create(650, true), Tuple.Create(1080, true) });
                     return retval;
                 }
             }
@@ -109,7 +109,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    return new[] { ApiTables.T(290, true),  ApiTables.T(290, true), ApiTables.T(290, true), ApiTables.T(600, false) };
+                    return new[] { Tuple.Create(290, true),  Tuple.Create(290, true), Tuple.Create(290, true), Tuple.Create(600, false) };
                 }
             }
             protected override int[] BellowsChromeMolyBackpressureLimits
@@ -128,11 +128,11 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     NodeA3Values retval = new NodeA3Values();
-                    retval.Add(new TemperatureRange(-450, -76) ,new[] { ApiTables.T(275, true), ApiTables.T(275, false), ApiTables.T(525, false), ApiTables.T(600, false), ApiTables.T(600, false), ApiTables.T(750, false) });
-                    retval.Add(new TemperatureRange(-75, 100)  ,new[] { ApiTables.T(275, true), ApiTables.T(275, false), ApiTables.T(720, true), ApiTables.T(1440, true), ApiTables.T(2160, true), ApiTables.T(2220, false) });
-                    retval.Add(new TemperatureRange(101, 450)  ,new[] { ApiTables.T(180, true), ApiTables.T(275, false), ApiTables.T(495, true), ApiTables.T(990, true), ApiTables.T(1485, true), ApiTables.T(2220, false) });
-                    retval.Add(new TemperatureRange(451, 800)  ,new[] { ApiTables.T(80, true), ApiTables.T(275, false), ApiTables.T(420, true), ApiTables.T(845, true), ApiTables.T(1265, true), ApiTables.T(2110, true) });
-                    retval.Add(new TemperatureRange(801, 1000) ,new[] { ApiTables.T(20, true), ApiTables.T(275, false), ApiTables.T(365, true), ApiTables.T(725, true), ApiTables.T(1090, true), ApiTables.T(1820, true) }); 
+                    retval.Add(new TemperatureRange(-450, -76) ,new[] { Tuple.Create(275, true), Tuple.Create(275, false), Tuple.Create(525, false), Tuple.Create(600, false), Tuple.Create(600, false), Tuple.Create(750, false) });
+                    retval.Add(new TemperatureRange(-75, 100)  ,new[] { Tuple.Create(275, true), Tuple.Create(275, false), Tuple.Create(720, true), Tuple.Create(1440, true), Tuple.Create(2160, true), Tuple.Create(2220, false) });
+                    retval.Add(new TemperatureRange(101, 450)  ,new[] { Tuple.Create(180, true), Tuple.Create(275, false), Tuple.Create(495, true), Tuple.Create(990, true), Tuple.Create(1485, true), Tuple.Create(2220, false) });
+                    retval.Add(new TemperatureRange(451, 800)  ,new[] { Tuple.Create(80, true), Tuple.Create(275, false), Tuple.Create(420, true), Tuple.Create(845, true), Tuple.Create(1265, true), Tuple.Create(2110, true) });
+                    retval.Add(new TemperatureRange(801, 1000) ,new[] { Tuple.Create(20, true), Tuple.Create(275, false), Tuple.Create(365, true), Tuple.Create(725, true), Tuple.Create(1090, true), Tuple.Create(1820, true) }); 
                     return retval;
                 }
             }
@@ -140,7 +140,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    return new[] {       ApiTables.T(275, true), ApiTables.T(275, true), ApiTables.T(275, true), ApiTables.T(275, true), ApiTables.T(275, true), ApiTables.T(600, false)};
+                    return new[] {       Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(600, false)};
                 }
             }
             protected override int[] BellowsAusteniticBackpressureLimits
@@ -166,10 +166,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     NodeA3Values retval = new NodeA3Values();
-                    retval.Add(new TemperatureRange(-20, 100)  , new[] { ApiTables.T(230, true) , ApiTables.T(230, false) , ApiTables.T(600, true) , ApiTables.T(1200, true) , ApiTables.T(1800, true) });
-                    retval.Add(new TemperatureRange(101, 450)  , new[] { ApiTables.T(175, true) , ApiTables.T(230, false) , ApiTables.T(475, true) , ApiTables.T(945, true) , ApiTables.T(1420, true) });
-                    retval.Add(new TemperatureRange(451, 800)  , new[] { ApiTables.T(80, true) , ApiTables.T(230, false) , ApiTables.T(460, true) , ApiTables.T(915, true) , ApiTables.T(1375, true) });
-                    retval.Add(new TemperatureRange(801, 900)  , new[] { ApiTables.T(50, true) , ApiTables.T(230, false) , ApiTables.T(275, true) , ApiTables.T(550, true) , ApiTables.T(825, true) });
+                    retval.Add(new TemperatureRange(-20, 100)  , new[] { Tuple.Create(230, true) , Tuple.Create(230, false) , Tuple.Create(600, true) , Tuple.Create(1200, true) , Tuple.Create(1800, true) });
+                    retval.Add(new TemperatureRange(101, 450)  , new[] { Tuple.Create(175, true) , Tuple.Create(230, false) , Tuple.Create(475, true) , Tuple.Create(945, true) , Tuple.Create(1420, true) });
+                    retval.Add(new TemperatureRange(451, 800)  , new[] { Tuple.Create(80, true) , Tuple.Create(230, false) , Tuple.Create(460, true) , Tuple.Create(915, true) , Tuple.Create(1375, true) });
+                    retval.Add(new TemperatureRange(801, 900)  , new[] { Tuple.Create(50, true) , Tuple.Create(230, false) , Tuple.Create(275, true) , Tuple.Create(550, true) , Tuple.Create(825, true) });
                     return retval;
                 }
             }
@@ -177,7 +177,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    return new[] {ApiTables.T(230, true),  ApiTables.T(230, true), ApiTables.T(230, true), ApiTables.T(230, true), ApiTables.T(230, true)};
+                    return new[] {Tuple.Create(230, true),  Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(230, true)};
                 }
             }
             protected override int[] BellowsNiCuBackpressureLimits
@@ -196,8 +196,8 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     NodeA3Values retval = new NodeA3Values();
-                    retval.Add(new TemperatureRange(-20, 100) , new[] { ApiTables.T(230, true) , ApiTables.T(230, false) , ApiTables.T(600, true) , ApiTables.T(1200, true) , ApiTables.T(1800, true), ApiTables.T(2220, false) });
-                    retval.Add(new TemperatureRange(101, 300) , new[] { ApiTables.T(180, true) , ApiTables.T(180, false) , ApiTables.T(465, true) , ApiTables.T(930, true) ,  ApiTables.T(1395, true), ApiTables.T(2220, false) });
+                    retval.Add(new TemperatureRange(-20, 100) , new[] { Tuple.Create(230, true) , Tuple.Create(230, false) , Tuple.Create(600, true) , Tuple.Create(1200, true) , Tuple.Create(1800, true), Tuple.Create(2220, false) });
+                    retval.Add(new TemperatureRange(101, 300) , new[] { Tuple.Create(180, true) , Tuple.Create(180, false) , Tuple.Create(465, true) , Tuple.Create(930, true) ,  Tuple.Create(1395, true), Tuple.Create(2220, false) });
                     return retval;
                 }
             }
@@ -205,7 +205,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    return new[] { ApiTables.T(230, true),  ApiTables.T(230, true), ApiTables.T(230, true), ApiTables.T(230, true), ApiTables.T(230, true), ApiTables.T(600, true)};
+                    return new[] { Tuple.Create(230, true),  Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(600, true)};
                 }
             }
             protected override int[] BellowsAlloy20BackpressureLimits
@@ -239,19 +239,19 @@ namespace BelneLia.EquipmentAnalysis.Engine
             }
             internal static readonly ApiTables.ValveAndFlange
                                                     Sl1 = new ValveAndFlange(3, 4, 150, 150, RationalNumber.MixedNumber(6, 1, 8), RationalNumber.MixedNumber(6, 3, 8), false),
-                                                    Sl2 = new ValveAndFlange(Sl1, pVaHomo: 300),
-                                                    Sl2Lw = new ValveAndFlange(Sl2, pAbHomo: true),
+                                                    Sl2 = new ValveAndFlange(Sl1, inletFlange: 300),
+                                                    Sl2Lw = new ValveAndFlange(Sl2, isLightWeight: true),
 
-                                                    Sl3 = new ValveAndFlange(Sl2, pVaHomo: 600, pVcMinimum: RationalNumber.MixedNumber(7, 1,4), pVcMaximum: RationalNumber.MixedNumber(7, 1, 8)),
+                                                    Sl3 = new ValveAndFlange(Sl2, inletFlange: 600, inletCenterToFace: RationalNumber.MixedNumber(7, 1,4), outletCenterToFace: RationalNumber.MixedNumber(7, 1, 8)),
                                                     Sl4 = new ValveAndFlange(3, 6, 900, 150, RationalNumber.MixedNumber(7, 13, 16), RationalNumber.MixedNumber(8, 1, 2), false),
-                                                    Sl5 = new ValveAndFlange(Sl4, pVaHomo: 1500, pOrifHomo: 300, pVcMinimum: RationalNumber.MixedNumber(7, 3, 4));
+                                                    Sl5 = new ValveAndFlange(Sl4, inletFlange: 1500, outletFlange: 300, inletCenterToFace: RationalNumber.MixedNumber(7, 3, 4));
 
             internal static readonly ApiTables.ValveAndFlange
                                                     Po1 = Sl1,
                                                     Po2 = Sl2,
-                                                    Po3 = new ValveAndFlange(Po2, pVaHomo: 600, pVcMinimum: RationalNumber.MixedNumber(6, 3, 8)),
-                                                    Po4 = new ValveAndFlange(Po3, pVaHomo: 900, pOrifHomo: 300, pVcMinimum: RationalNumber.MixedNumber(7, 1, 2), pVcMaximum: RationalNumber.MixedNumber(7, 1, 8)),
-                                                    Po5 = new ValveAndFlange(Po4, pVaHomo: 1500);
+                                                    Po3 = new ValveAndFlange(Po2, inletFlange: 600, inletCenterToFace: RationalNumber.MixedNumber(6, 3, 8)),
+                                                    Po4 = new ValveAndFlange(Po3, inletFlange: 900, outletFlange: 300, inletCenterToFace: RationalNumber.MixedNumber(7, 1, 2), outletCenterToFace: RationalNumber.MixedNumber(7, 1, 8)),
+                                                    Po5 = new ValveAndFlange(Po4, inletFlange: 1500);
         }
         #endregion
 
@@ -283,9 +283,9 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     NodeA3Values retval = new NodeA3Values();
-                    retval.Add(new TemperatureRange(-20, 100)    , new[]{ ApiTables.T(285, true), ApiTables.T(285, false), ApiTables.T(740, true), ApiTables.T(1000, false), ApiTables.T(1500, false), ApiTables.T(1500, false)});
-                    retval.Add(new TemperatureRange(101, 450)    , new[] { ApiTables.T(185, true), ApiTables.T(285, false), ApiTables.T(620, true) , ApiTables.T(1000, false), ApiTables.T(1500, false), ApiTables.T(1500, false) });
-                    retval.Add(new TemperatureRange(451, 800)    , new[] { ApiTables.T(80, true), ApiTables.T(285, false), ApiTables.T(410, true), ApiTables.T(825, true), ApiTables.T(1235, true), ApiTables.T(1500, false) });
+                    retval.Add(new TemperatureRange(-20, 100)    , new[]{ Tuple.Create(285, true), Tuple.Create(285, false), Tuple.Create(740, true), Tuple.Create(1000, false), Tuple.Create(1500, false), Tuple.Create(1500, false)});
+                    retval.Add(new TemperatureRange(101, 450)    , new[] { Tuple.Create(185, true), Tuple.Create(285, false), Tuple.Create(620, true) , Tuple.Create(1000, false), Tuple.Create(1500, false), Tuple.Create(1500, false) });
+                    retval.Add(new TemperatureRange(451, 800)    , new[] { Tuple.Create(80, true), Tuple.Create(285, false), Tuple.Create(410, true), Tuple.Create(825, true), Tuple.Create(1235, true), Tuple.Create(1500, false) });
                     return retval;
                 }
             }
@@ -293,7 +293,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    return new[] { ApiTables.T(285, true),  ApiTables.T(285, true), ApiTables.T(285, true), ApiTables.T(285, true), ApiTables.T(285, true), ApiTables.T(285, true) };
+                    return new[] { Tuple.Create(285, true),  Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(285, true) };
                 }
             }
             protected override int[] BellowsCarbonSteelBackpressureLimits
@@ -318,8 +318,8 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     NodeA3Values retval = new NodeA3Values();
-                    retval.Add(new TemperatureRange(ChromeMolyMinTemperature, 800), new[] { ApiTables.T(510, true), ApiTables.T(1000, false), ApiTables.T(1500, false), ApiTables.T(1500, false) });
-                    retval.Add(new TemperatureRange(801, 1000), new[] { ApiTables.T(215, true), ApiTables.T(430, true), ApiTables.T(650, true), ApiTables.T(1080, true) });
+                    retval.Add(new TemperatureRange(ChromeMolyMinTemperature, 800), new[] { Tuple.Create(510, true), Tuple.Create(1000, false), Tuple.Create(1500, false), Tuple.Create(1500, false) });
+                    retval.Add(new TemperatureRange(801, 1000), new[] { Tuple.Create(215, true), Tuple.Create(430, true), Tuple.Create(650, true), Tuple.Create(1080, true) });
                     return retval;
                 }
             }
@@ -327,7 +327,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    return new[] { ApiTables.T(290, true),  ApiTables.T(290, true), ApiTables.T(290, true), ApiTables.T(290, true) };
+                    return new[] { Tuple.Create(290, true),  Tuple.Create(290, true), Tuple.Create(290, true), Tuple.Create(290, true) };
                 }
             }
             protected override int[] BellowsChromeMolyBackpressureLimits

@@ -26,23 +26,23 @@ namespace BelneLia.EquipmentAnalysis.Engine
                if (!_updatedPilotOperated)
                {
                   _updatedPilotOperated = true;
-                  PilotOperatedEncapsulated[ApiValveMaterial.Stainless_304_316].A3[new TemperatureRange(-450, -21)][Po3]
+                  PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[new TemperatureRange(-450, -21)][Po3]
                      = Tuple.Create(985, false);
                   var temperatureRange = new TemperatureRange(-20, 100);
-                  PilotOperatedEncapsulated[ApiValveMaterial.Carbon_Steel].A3[temperatureRange][Po3]
+                  PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[temperatureRange][Po3]
                      = Tuple.Create(1020, false);
-                  PilotOperatedEncapsulated[ApiValveMaterial.Stainless_304_316].A3[temperatureRange][Po3]
+                  PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[temperatureRange][Po3]
                      = Tuple.Create(985, false);
-                  PilotOperatedEncapsulated[ApiValveMaterial.Stainless_317].A3[temperatureRange][Po3]
+                  PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].A3[temperatureRange][Po3]
                      = Tuple.Create(820, false);
-                  PilotOperatedEncapsulated[ApiValveMaterial.Alloy_400].A3[temperatureRange][Po3]
+                  PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[temperatureRange][Po3]
                      = Tuple.Create(820, false);
                   temperatureRange = new TemperatureRange(101, 500);
-                  PilotOperatedEncapsulated[ApiValveMaterial.Carbon_Steel].A3[temperatureRange][Po3]
+                  PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[temperatureRange][Po3]
                      = Tuple.Create(1020, false);
-                  PilotOperatedEncapsulated[ApiValveMaterial.Stainless_317].A3[temperatureRange][Po3]
+                  PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].A3[temperatureRange][Po3]
                      = Tuple.Create(820, false);
-                  PilotOperatedEncapsulated[ApiValveMaterial.Alloy_400].A3[new TemperatureRange(101, 300)][Po3]
+                  PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[new TemperatureRange(101, 300)][Po3]
                      = Tuple.Create(820, false);
                }
 
@@ -154,25 +154,25 @@ namespace BelneLia.EquipmentAnalysis.Engine
                   return base.PilotOperated;
 
                _updatedPilotOperated = true;
-               PilotOperatedEncapsulated[ApiValveMaterial.Stainless_304_316].A3[new TemperatureRange(-450, -21)][Po3]
+               PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[new TemperatureRange(-450, -21)][Po3]
                   = Tuple.Create(985, false);
                var temperatureRange = new TemperatureRange(-20, 100);
-               PilotOperatedEncapsulated[ApiValveMaterial.Carbon_Steel].A3[temperatureRange][Po3]
+               PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[temperatureRange][Po3]
                   = Tuple.Create(985, false);
-               PilotOperatedEncapsulated[ApiValveMaterial.Stainless_304_316].A3[temperatureRange][Po3]
+               PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[temperatureRange][Po3]
                   = Tuple.Create(950, false);
-               PilotOperatedEncapsulated[ApiValveMaterial.Stainless_317].A3[temperatureRange][Po3]
+               PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].A3[temperatureRange][Po3]
                   = Tuple.Create(795, false);
-               PilotOperatedEncapsulated[ApiValveMaterial.Alloy_400].A3[temperatureRange][Po3]
+               PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[temperatureRange][Po3]
                   = Tuple.Create(795, false);
                temperatureRange = new TemperatureRange(101, 500);
-               PilotOperatedEncapsulated[ApiValveMaterial.Carbon_Steel].A3[temperatureRange][Po3]
+               PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[temperatureRange][Po3]
                   = Tuple.Create(985, false);
-               PilotOperatedEncapsulated[ApiValveMaterial.Stainless_304_316].A3[temperatureRange][Po3]
+               PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[temperatureRange][Po3]
                   = Tuple.Create(950, false);
-               PilotOperatedEncapsulated[ApiValveMaterial.Stainless_317].A3[temperatureRange][Po3]
+               PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].A3[temperatureRange][Po3]
                   = Tuple.Create(795, false);
-               PilotOperatedEncapsulated[ApiValveMaterial.Alloy_400].A3[new TemperatureRange(101, 300)][Po3]
+               PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[new TemperatureRange(101, 300)][Po3]
                   = Tuple.Create(795, false);
 
                return PilotOperatedEncapsulated;

@@ -54,17 +54,17 @@ namespace BelneLia.EquipmentAnalysis.Engine
                     _updatedPilotOperated = true;
 
                     // Add discrepant ratings for -450 temperature range
-                    NodeA4 dic = PilotOperatedEncapsulated[ApiValveMaterial.Steel316].A3[new TemperatureRange(-450, -21)];
+                    NodeA4 dic = PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[new TemperatureRange(-450, -21)];
                     dic[Po3S] = Tuple.Create(1375, false);
                     dic[Po5S] = Tuple.Create(3520, false);
 
                     // Add/revise discrepant ratings for -20 temperature range
                     var r = new TemperatureRange(-20, 100);
-                    NodeA4 shiftingValues = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteelNace].A3[r];
+                    NodeA4 shiftingValues = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[r];
                     shiftingValues[Po3S] = Tuple.Create(1425, false);
                     shiftingValues[Po5S] = Tuple.Create(3630, false);
 
-                    shiftingValues = PilotOperatedEncapsulated[ApiValveMaterial.Steel316].A3[r];
+                    shiftingValues = PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[r];
                     shiftingValues[Po3S] = Tuple.Create(1375, false);
                     shiftingValues[Po5S] = Tuple.Create(3520, false);
 
@@ -72,8 +72,8 @@ namespace BelneLia.EquipmentAnalysis.Engine
                     shiftingValues[Po3S] = Tuple.Create(1150, false);
                     shiftingValues[Po5S] = Tuple.Create(2940, false);
 
-                    PilotOperatedEncapsulated[ApiValveMaterial.Custom].Remove(Po3B);
-                    PilotOperatedEncapsulated[ApiValveMaterial.Custom].A3[r][Po3S] = Tuple.Create(1150, false);
+                    PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].Remove(Po3B);
+                    PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].A3[r][Po3S] = Tuple.Create(1150, false);
 
                     return PilotOperatedEncapsulated;
                 }
@@ -280,15 +280,15 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
                     // Add/revise discrepant ratings for -20 temperature range
                     var t = new TemperatureRange(-20, 100);
-                    PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteelNace].A3[t][Po3S] = Tuple.Create(1450, false);
+                    PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[t][Po3S] = Tuple.Create(1450, false);
 
                     // Add discrepant ratings for -450 temperature range
                     t = new TemperatureRange(-450, -21);
-                    PilotOperatedEncapsulated[ApiValveMaterial.Steel316].A3[t][Po3S] = Tuple.Create(1400, false);
+                    PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[t][Po3S] = Tuple.Create(1400, false);
 
                     t = new TemperatureRange(-20, 100);
-                    PilotOperatedEncapsulated[ApiValveMaterial.Steel316].A3[t][Po3S] = Tuple.Create(1400, false);
-                    PilotOperatedEncapsulated[ApiValveMaterial.Custom].A3[t][Po3S] = Tuple.Create(1170, false);
+                    PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[t][Po3S] = Tuple.Create(1400, false);
+                    PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].A3[t][Po3S] = Tuple.Create(1170, false);
                     PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[t][Po3S] = Tuple.Create(1170, false);
 
                     return PilotOperatedEncapsulated;

@@ -15,81 +15,81 @@ namespace BelneLia.EquipmentAnalysis.Engine
                     Sl1 = new ValveAndFlange(
                                 new RationalNumber(1),                                      // Effective Nozzle Diameter
                                 new RationalNumber(2),                                      // OrificeLetterLimit
-                                produceEffectiveOrificeArea: false,
-                                minActualPressureSetting: 150,
-                                productionMaxSetPressure: 150,
-                                flangeBoreInside: RationalNumber.MixedNumber(4, 1, 8),      // Flange Bore
-                                flangeBoreOutside: RationalNumber.MixedNumber(4, 1, 2)),    // Flange Bore
+                                isLightWeight: false,
+                                inletFlange: 150,
+                                outletFlange: 150,
+                                inletCenterToFace: RationalNumber.MixedNumber(4, 1, 8),      // Flange Bore
+                                outletCenterToFace: RationalNumber.MixedNumber(4, 1, 2)),    // Flange Bore
 
                     Sl2 = new ValveAndFlange(Sl1,
-                                minActualPressureSetting: 300),
+                                inletFlange: 300),
 
                     Sl2Lw = new ValveAndFlange(Sl2,
-                                produceEffectiveOrificeArea: true),
+                                isLightWeight: true),
 
                     Sl3 = new ValveAndFlange(Sl2,
-                                minActualPressureSetting: 600),
+                                inletFlange: 600),
 
                     Sl4 = new ValveAndFlange(Sl3,
                                 RationalNumber.MixedNumber(1, 1, 2),                        // Effective Nozzle Diameter
-                                minActualPressureSetting: 900,                              // also needs Temp ≤ 850
-                                productionMaxSetPressure: 300,                              // also needs Temp ≤ 850
-                                minActualSetToUseEOAreaFrom: RationalNumber.MixedNumber(5, 1, 2)),
+                                inletFlange: 900,                              // also needs Temp ≤ 850
+                                outletFlange: 300,                              // also needs Temp ≤ 850
+                                outletCenterToFace: RationalNumber.MixedNumber(5, 1, 2)),
 
                     Sl5 = new ValveAndFlange(Sl4,
-                                minActualPressureSetting: 1500),                            // also needs Temp ≤ 850
+                                inletFlange: 1500),                            // also needs Temp ≤ 850
 
                     Sl6 = new ValveAndFlange(Sl5,
-                                effectiveOrificeArea: new RationalNumber(3),
-                                minActualPressureSetting: 2500,
-                                flangeBoreInside: RationalNumber.MixedNumber(5, 1, 2),
-                                minActualSetToUseEOAreaFrom: new RationalNumber(7));
+                                outletSize: new RationalNumber(3),
+                                inletFlange: 2500,
+                                inletCenterToFace: RationalNumber.MixedNumber(5, 1, 2),
+                                outletCenterToFace: new RationalNumber(7));
 
             internal static readonly ValveAndFlange
                     Po1S = Sl1,
 
                     Po2S = new ValveAndFlange(Po1S,
-                                minActualPressureSetting: 300,
-                                flangeBoreInside: RationalNumber.MixedNumber(4, 3, 8)),
+                                inletFlange: 300,
+                                inletCenterToFace: RationalNumber.MixedNumber(4, 3, 8)),
 
                     Po3S = new ValveAndFlange(Po2S,
-                                minActualPressureSetting: 600),
+                                inletFlange: 600),
 
                     Po4S = new ValveAndFlange(Po3S,
-                                minActualPressureSetting: 900,                              // also needs Temp ≤ 840
-                                productionMaxSetPressure: 300,                              // also needs Temp ≤ 840
-                                flangeBoreInside: RationalNumber.MixedNumber(4, 15, 16),
-                                minActualSetToUseEOAreaFrom: RationalNumber.MixedNumber(4, 3, 4)),
+                                inletFlange: 900,                              // also needs Temp ≤ 840
+                                outletFlange: 300,                              // also needs Temp ≤ 840
+                                inletCenterToFace: RationalNumber.MixedNumber(4, 15, 16),
+                                outletCenterToFace: RationalNumber.MixedNumber(4, 3, 4)),
 
                     Po5S = new ValveAndFlange(Po4S,
-                                minActualPressureSetting: 1500),                            // also needs Temp ≤ 840
+                                inletFlange: 1500),                            // also needs Temp ≤ 840
 
                     Po6S = new ValveAndFlange(Po5S,
-                                minActualPressureSetting: 2500);                            // also needs Temp ≤ 840
+                                inletFlange: 2500);                            // also needs Temp ≤ 840
 
             internal static readonly ValveAndFlange
                     Po1B = new ValveAndFlange(Po1S,
                                 RationalNumber.MixedNumber(1, 1, 2),                        // Effective Nozzle Diameter
-                                flangeBoreInside: RationalNumber.MixedNumber(4, 7, 8),
-                                minActualSetToUseEOAreaFrom: RationalNumber.MixedNumber(4, 3, 4)),
+                                inletCenterToFace: RationalNumber.MixedNumber(4, 7, 8),
+                                outletCenterToFace: RationalNumber.MixedNumber(4, 3, 4)),
 
                     Po2B = new ValveAndFlange(Po1B,
-                                minActualPressureSetting: 300),
+                                inletFlange: 300),
 
                     Po3B = new ValveAndFlange(Po2B,
-                                minActualPressureSetting: 600),
+                                inletFlange: 600),
 
                     Po4B = new ValveAndFlange(Po3B,
-                                minActualPressureSetting: 900,                              // also needs Temp ≤ 840
-                                productionMaxSetPressure: 300,                              // also needs Temp ≤ 840
-                                flangeBoreInside: RationalNumber.MixedNumber(5, 7, 8),
-                                minActualSetToUseEOAreaFrom: RationalNumber.MixedNumber(5, 1, 2)),
+                                inletFlange: 900,                              // also needs Temp ≤ 840
+                                outletFlange: 300,                              // also needs Temp ≤ 840
+                                inletCenterToFace: RationalNumber.MixedNumber(5, 7, 8),
+                                outletCenterToFace: RationalNumber.MixedNumber(5, 1, 2)),
 
                     Po5B = new ValveAndFlange(Po4B,
-                                minActualPressureSetting: 1500),                            // also needs Temp ≤ 840
+                                inletFlange: 1500),                            // also needs Temp ≤ 840
 
                     Po6B = new ValveAndFlange(Po5B,
-                                minActualPressureSetting: 2500);                            // also needs Temp ≤ 840
+                                inletFlange: 2500);                            // also needs Temp ≤ 840
 
             #endregion
 
@@ -124,38 +124,38 @@ namespace BelneLia.EquipmentAnalysis.Engine
                     Sl1 = new ValveAndFlange(
                                 RationalNumber.MixedNumber(1, 1, 2),                    // Effective Nozzle Diameter
                                 new RationalNumber(2),                                  // OrificeLetterLimit
-                                produceEffectiveOrificeArea: false,
-                                minActualPressureSetting: 150,
-                                productionMaxSetPressure: 150,
-                                flangeBoreInside: RationalNumber.MixedNumber(4, 7, 8),  // Flange Bore
-                                flangeBoreOutside: RationalNumber.MixedNumber(4, 3, 4)),// Flange Bore
+                                isLightWeight: false,
+                                inletFlange: 150,
+                                outletFlange: 150,
+                                inletCenterToFace: RationalNumber.MixedNumber(4, 7, 8),  // Flange Bore
+                                outletCenterToFace: RationalNumber.MixedNumber(4, 3, 4)),// Flange Bore
 
 
 
                     Sl2 = new ValveAndFlange(Sl1,
-                                minActualPressureSetting: 300,
-                                produceEffectiveOrificeArea: true),
+                                inletFlange: 300,
+                                isLightWeight: true),
 
                     Sl3 = new ValveAndFlange(Sl2,
-                                minActualSetToUseEOAreaFrom: new RationalNumber(6),
-                                produceEffectiveOrificeArea: false),
+                                outletCenterToFace: new RationalNumber(6),
+                                isLightWeight: false),
 
                     Sl4 = new ValveAndFlange(Sl3,
-                                minActualPressureSetting: 600),
+                                inletFlange: 600),
                     
                     Sl5 = new ValveAndFlange(Sl4,
-                                effectiveOrificeArea: new RationalNumber(3),            // also needs Set lt 900
-                                minActualPressureSetting: 900,                          // also needs Temp ≤ 850
-                                productionMaxSetPressure: 300,                          // also needs Temp ≤ 850
-                                minActualSetToUseEOAreaFrom: RationalNumber.MixedNumber(6, 1, 2)),    // also needs Temp ≤ 850
+                                outletSize: new RationalNumber(3),            // also needs Set lt 900
+                                inletFlange: 900,                          // also needs Temp ≤ 850
+                                outletFlange: 300,                          // also needs Temp ≤ 850
+                                outletCenterToFace: RationalNumber.MixedNumber(6, 1, 2)),    // also needs Temp ≤ 850
 
                     Sl6 = new ValveAndFlange(Sl5,
-                                minActualPressureSetting: 1500),                        // also needs Temp ≤ 850
+                                inletFlange: 1500),                        // also needs Temp ≤ 850
 
                     Sl7 = new ValveAndFlange(Sl6,
-                                minActualPressureSetting: 2500,
-                                flangeBoreInside: RationalNumber.MixedNumber(5, 1, 2),
-                                minActualSetToUseEOAreaFrom: new RationalNumber(7));
+                                inletFlange: 2500,
+                                inletCenterToFace: RationalNumber.MixedNumber(5, 1, 2),
+                                outletCenterToFace: new RationalNumber(7));
 
                 protected override ValveAndFlange[] SlCarbonSteelVafs
                     => new ValveAndFlange[] { Sl1, Sl2, Sl3, Sl4, Sl5, Sl6, Sl7 };

@@ -153,12 +153,12 @@ namespace BelneLia.EquipmentAnalysis.Engine
                     var tRange = new TemperatureRange(-20, 100);
                     PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[tRange][Po3] =
                         Tuple.Create(900, true);
-                    PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[tRange][Po3] = Tuple.Create(870, true);
+                    PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[tRange][Po3] = Tuple.Create(870, true);
                     tRange = new TemperatureRange(101, 500);
                     PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[tRange][Po3] =
                         Tuple.Create(900, true);
-                    PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[tRange][Po3] = Tuple.Create(870, true);
-                    PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[new TemperatureRange(-450, -21)][Po3] =
+                    PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[tRange][Po3] = Tuple.Create(870, true);
+                    PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[new TemperatureRange(-450, -21)][Po3] =
                         Tuple.Create(885, true);
 
                     return PilotOperatedEncapsulated;
@@ -169,19 +169,19 @@ namespace BelneLia.EquipmentAnalysis.Engine
             internal static readonly ValveAndFlange Sl1 =
                 new ValveAndFlange(8, 10, 150, 150, RationalNumber.MixedNumber(10, 7, 8), 11);
 
-            internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, flangeClass: 300);
+            internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, inletFlange: 300);
 
             internal static readonly ValveAndFlange Sl2lw =
-                new ValveAndFlange(Sl1, flangeClass: 300, lined: true);
+                new ValveAndFlange(Sl1, inletFlange: 300, isLightWeight: true);
 
-            internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, flangeClass: 600);
+            internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, inletFlange: 600);
 
             internal static readonly ValveAndFlange Po1 = Sl1;
             internal static readonly ValveAndFlange Po2 = Sl2;
 
             internal static readonly ValveAndFlange Po3 = new ValveAndFlange(
                 Sl3,
-                orificeDiameter: RationalNumber.MixedNumber(11, 11, 16));
+                inletCenterToFace: RationalNumber.MixedNumber(11, 11, 16));
             // ReSharper restore InconsistentNaming
         }
     }

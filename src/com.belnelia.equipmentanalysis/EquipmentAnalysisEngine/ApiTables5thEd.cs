@@ -12,163 +12,163 @@ namespace BelneLia.EquipmentAnalysis.Engine
         internal partial class JBuilder : Node1Builder
         {
             internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
-                orificeDiameter: 2,
-                nozzleThroat: 3,
-                vaflangeSetPressure: 150,
-                vaflangeBackPressure: 150,
-                inletFlangeRating: RationalNumber.MixedNumber(5, 3, 8),
-                outletFlangeRating: RationalNumber.MixedNumber(4, 7, 8),
-                isLowDesign: false
+                inletSize: 2,
+                outletSize: 3,
+                inletFlange: 150,
+                outletFlange: 150,
+                inletCenterToFace: RationalNumber.MixedNumber(5, 3, 8),
+                outletCenterToFace: RationalNumber.MixedNumber(4, 7, 8),
+                isLightWeight: false
             );
             internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(
-                baseInfo: Sl1,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 300,
-                vaflangeBackPressure: null,
-                inletFlangeRating: null,
-                outletFlangeRating: null,
-                isLowDesign: true
+                other: Sl1,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 300,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: true
             );
             internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(
-                baseInfo: Sl2,
-                orificeDiameter: 3,
-                nozzleThroat: 4,
-                vaflangeSetPressure: null,
-                vaflangeBackPressure: null,
-                inletFlangeRating: RationalNumber.MixedNumber(7, 1, 4),
-                outletFlangeRating: RationalNumber.MixedNumber(7, 1, 8),
-                isLowDesign: false
+                other: Sl2,
+                inletSize: 3,
+                outletSize: 4,
+                inletFlange: null,
+                outletFlange: null,
+                inletCenterToFace: RationalNumber.MixedNumber(7, 1, 4),
+                outletCenterToFace: RationalNumber.MixedNumber(7, 1, 8),
+                isLightWeight: false
             );
             internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(
-                baseInfo: Sl3,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 600,
-                vaflangeBackPressure: null,
-                inletFlangeRating: null,
-                outletFlangeRating: null,
-                isLowDesign: null
+                other: Sl3,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 600,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Sl5 = new ValveAndFlange(
-                baseInfo: Sl4,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 900,
-                vaflangeBackPressure: null,
-                inletFlangeRating: null,
-                outletFlangeRating: null,
-                isLowDesign: null
+                other: Sl4,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 900,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Sl6 = new ValveAndFlange(
-                baseInfo: Sl5,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 1500,
-                vaflangeBackPressure: 300,
-                inletFlangeRating: null,
-                outletFlangeRating: null,
-                isLowDesign: null
+                other: Sl5,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 1500,
+                outletFlange: 300,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Po1S = Sl1;
             internal static readonly ValveAndFlange Po2S = new ValveAndFlange(
-                baseInfo: Sl2,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: null,
-                vaflangeBackPressure: null,
-                inletFlangeRating: null,
-                outletFlangeRating: null,
-                isLowDesign: false
+                other: Sl2,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: null,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: false
             );
             internal static readonly ValveAndFlange Po3S = new ValveAndFlange(
-                baseInfo: Po2S,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 600,
-                vaflangeBackPressure: null,
-                inletFlangeRating: null,
-                outletFlangeRating: null,
-                isLowDesign: null
+                other: Po2S,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 600,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Po4S = new ValveAndFlange(
-                baseInfo: Po3S,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 900,
-                vaflangeBackPressure: 300,
-                inletFlangeRating: RationalNumber.MixedNumber(6, 9, 16),
-                outletFlangeRating: RationalNumber.MixedNumber(6, 3, 4),
-                isLowDesign: null
+                other: Po3S,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 900,
+                outletFlange: 300,
+                inletCenterToFace: RationalNumber.MixedNumber(6, 9, 16),
+                outletCenterToFace: RationalNumber.MixedNumber(6, 3, 4),
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Po5S = new ValveAndFlange(
-                baseInfo: Po4S,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 1500,
-                vaflangeBackPressure: null,
-                inletFlangeRating: null,
-                outletFlangeRating: null,
-                isLowDesign: null
+                other: Po4S,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 1500,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Po6S = new ValveAndFlange(
-                baseInfo: Po5S,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 2500,
-                vaflangeBackPressure: null,
-                inletFlangeRating: 7,
-                outletFlangeRating: null,
-                isLowDesign: null
+                other: Po5S,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 2500,
+                outletFlange: null,
+                inletCenterToFace: 7,
+                outletCenterToFace: null,
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Po1B = new ValveAndFlange(
-                orificeDiameter: 3,
-                nozzleThroat: 4,
-                vaflangeSetPressure: 150,
-                vaflangeBackPressure: 150,
-                inletFlangeRating: RationalNumber.MixedNumber(6, 1, 8),
-                outletFlangeRating: RationalNumber.MixedNumber(6, 3, 4),
-                isLowDesign: false
+                inletSize: 3,
+                outletSize: 4,
+                inletFlange: 150,
+                outletFlange: 150,
+                inletCenterToFace: RationalNumber.MixedNumber(6, 1, 8),
+                outletCenterToFace: RationalNumber.MixedNumber(6, 3, 4),
+                isLightWeight: false
             );
             internal static readonly ValveAndFlange Po2B = new ValveAndFlange(
-                baseInfo: Po1B,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 300,
-                vaflangeBackPressure: null,
-                inletFlangeRating: null,
-                outletFlangeRating: null,
-                isLowDesign: null
+                other: Po1B,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 300,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Po3B = new ValveAndFlange(
-                baseInfo: Po2B,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 600,
-                vaflangeBackPressure: null,
-                inletFlangeRating: RationalNumber.MixedNumber(6, 3, 8),
-                outletFlangeRating: null,
-                isLowDesign: null
+                other: Po2B,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 600,
+                outletFlange: null,
+                inletCenterToFace: RationalNumber.MixedNumber(6, 3, 8),
+                outletCenterToFace: null,
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Po4B = new ValveAndFlange(
-                baseInfo: Po3B,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 900,
-                vaflangeBackPressure: 300,
-                inletFlangeRating: RationalNumber.MixedNumber(7, 1, 2),
-                outletFlangeRating: RationalNumber.MixedNumber(7, 1, 8),
-                isLowDesign: null
+                other: Po3B,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 900,
+                outletFlange: 300,
+                inletCenterToFace: RationalNumber.MixedNumber(7, 1, 2),
+                outletCenterToFace: RationalNumber.MixedNumber(7, 1, 8),
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Po5B = new ValveAndFlange(
-                baseInfo: Po4B,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 1500,
-                vaflangeBackPressure: null,
-                inletFlangeRating: null,
-                outletFlangeRating: null,
-                isLowDesign: null
+                other: Po4B,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 1500,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null
             );
         }
         #endregion
@@ -179,95 +179,97 @@ namespace BelneLia.EquipmentAnalysis.Engine
         {
             public KBuilder(ApiTables parent) : base(parent, false) { }
 
+            internal static Tuple<int, bool> c(int value) => Tuple.Create(value, true);
+
             internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
-                orificeDiameter: 3,
-                nozzleThroat: 4,
-                vaflangeSetPressure: 150,
-                vaflangeBackPressure: 150,
-                inletFlangeRating: RationalNumber.MixedNumber(6, 1, 8),
-                outletFlangeRating: RationalNumber.MixedNumber(6, 3, 8),
-                isLowDesign: false
+                inletSize: 3,
+                outletSize: 4,
+                inletFlange: 150,
+                outletFlange: 150,
+                inletCenterToFace: RationalNumber.MixedNumber(6, 1, 8),
+                outletCenterToFace: RationalNumber.MixedNumber(6, 3, 8),
+                isLightWeight: false
             );
             internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(
-                baseInfo: Sl1,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 300,
-                vaflangeBackPressure: null,
-                inletFlangeRating: null,
-                outletFlangeRating: null,
-                isLowDesign: null
+                other: Sl1,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 300,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Sl2lw = new ValveAndFlange(
-                baseInfo: Sl1,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 300,
-                vaflangeBackPressure: null,
-                inletFlangeRating: null,
-                outletFlangeRating: null,
-                isLowDesign: true
+                other: Sl1,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 300,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: true
             );
             internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(
-                baseInfo: Sl2,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 600,
-                vaflangeBackPressure: null,
-                inletFlangeRating: RationalNumber.MixedNumber(7, 1, 4),
-                outletFlangeRating: RationalNumber.MixedNumber(7, 1, 8),
-                isLowDesign: null
+                other: Sl2,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 600,
+                outletFlange: null,
+                inletCenterToFace: RationalNumber.MixedNumber(7, 1, 4),
+                outletCenterToFace: RationalNumber.MixedNumber(7, 1, 8),
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(
-                orificeDiameter: 3,
-                nozzleThroat: 6,
-                vaflangeSetPressure: 900,
-                vaflangeBackPressure: 150,
-                inletFlangeRating: RationalNumber.MixedNumber(7, 13, 16),
-                outletFlangeRating: RationalNumber.MixedNumber(8, 1, 2),
-                isLowDesign: false
+                inletSize: 3,
+                outletSize: 6,
+                inletFlange: 900,
+                outletFlange: 150,
+                inletCenterToFace: RationalNumber.MixedNumber(7, 13, 16),
+                outletCenterToFace: RationalNumber.MixedNumber(8, 1, 2),
+                isLightWeight: false
             );
             internal static readonly ValveAndFlange Sl5 = new ValveAndFlange(
-                baseInfo: Sl4,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 1500,
-                vaflangeBackPressure: 300,
-                inletFlangeRating: RationalNumber.MixedNumber(7, 3, 4),
-                outletFlangeRating: null,
-                isLowDesign: null
+                other: Sl4,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 1500,
+                outletFlange: 300,
+                inletCenterToFace: RationalNumber.MixedNumber(7, 3, 4),
+                outletCenterToFace: null,
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Po1 = Sl1;
             internal static readonly ValveAndFlange Po2 = Sl2;
             internal static readonly ValveAndFlange Po3 = new ValveAndFlange(
-                baseInfo: Po2,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 600,
-                vaflangeBackPressure: null,
-                inletFlangeRating: RationalNumber.MixedNumber(6, 3, 8),
-                outletFlangeRating: null,
-                isLowDesign: null
+                other: Po2,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 600,
+                outletFlange: null,
+                inletCenterToFace: RationalNumber.MixedNumber(6, 3, 8),
+                outletCenterToFace: null,
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Po4 = new ValveAndFlange(
-                baseInfo: Po3,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 900,
-                vaflangeBackPressure: 300,
-                inletFlangeRating: RationalNumber.MixedNumber(7, 1, 2),
-                outletFlangeRating: RationalNumber.MixedNumber(7, 1, 8),
-                isLowDesign: null
+                other: Po3,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 900,
+                outletFlange: 300,
+                inletCenterToFace: RationalNumber.MixedNumber(7, 1, 2),
+                outletCenterToFace: RationalNumber.MixedNumber(7, 1, 8),
+                isLightWeight: null
             );
             internal static readonly ValveAndFlange Po5 = new ValveAndFlange(
-                baseInfo: Po4,
-                orificeDiameter: null,
-                nozzleThroat: null,
-                vaflangeSetPressure: 1500,
-                vaflangeBackPressure: null,
-                inletFlangeRating: null,
-                outletFlangeRating: null,
-                isLowDesign: null
+                other: Po4,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: 1500,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null
             );
 
             protected override ValveAndFlange[] SlCarbonSteelVafs

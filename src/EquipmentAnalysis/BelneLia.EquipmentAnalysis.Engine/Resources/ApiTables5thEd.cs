@@ -12,94 +12,94 @@ namespace BelneLia.EquipmentAnalysis.Engine
         internal partial class LBuilder : Node1Builder
         {
             internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
-                parent: KBuilder.Sl1,
-                outletSelectThickness: RationalNumber.MixedNumber(6, 1, 2)
+                other: KBuilder.Sl1,
+                outletCenterToFace: RationalNumber.MixedNumber(6, 1, 2)
             );
 
             internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(
-                parent: Sl1,
-                inletPsig: 300,
-                lessThan300: true
+                other: Sl1,
+                inletFlange: 300,
+                isLightWeight: true
             );
 
             internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(
-                parent: Sl2,
-                inletInchDiameter: 4,
-                outletInchDiameter: 6,
-                inletSelectThickness: RationalNumber.MixedNumber(7, 1, 16),
-                outletSelectThickness: RationalNumber.MixedNumber(7, 1, 8),
-                lessThan300: false
+                other: Sl2,
+                inletSize: 4,
+                outletSize: 6,
+                inletCenterToFace: RationalNumber.MixedNumber(7, 1, 16),
+                outletCenterToFace: RationalNumber.MixedNumber(7, 1, 8),
+                isLightWeight: false
             );
 
             internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(
-                parent: Sl3,
-                inletPsig: 600,
-                outletSelectThickness: 8
+                other: Sl3,
+                inletFlange: 600,
+                outletCenterToFace: 8
             );
 
             internal static readonly ValveAndFlange Sl5 = new ValveAndFlange(
-                parent: Sl4,
-                inletPsig: 900,
-                inletSelectThickness: RationalNumber.MixedNumber(7, 3, 4),
-                outletSelectThickness: RationalNumber.MixedNumber(8, 3, 4)
+                other: Sl4,
+                inletFlange: 900,
+                inletCenterToFace: RationalNumber.MixedNumber(7, 3, 4),
+                outletCenterToFace: RationalNumber.MixedNumber(8, 3, 4)
             );
 
             internal static readonly ValveAndFlange Sl6 = new ValveAndFlange(
-                parent: Sl5,
-                inletPsig: 1500
+                other: Sl5,
+                inletFlange: 1500
             );
 
             internal static readonly ValveAndFlange Po1S = new ValveAndFlange(
-                parent: KBuilder.Po1
+                other: KBuilder.Po1
             );
 
             internal static readonly ValveAndFlange Po2S = new ValveAndFlange(
-                parent: KBuilder.Po2
+                other: KBuilder.Po2
             );
 
             internal static readonly ValveAndFlange Po3S = new ValveAndFlange(
-                parent: KBuilder.Po3
+                other: KBuilder.Po3
             );
 
             internal static readonly ValveAndFlange Po4S = new ValveAndFlange(
-                parent: KBuilder.Po4
+                other: KBuilder.Po4
             );
 
             internal static readonly ValveAndFlange Po5S = new ValveAndFlange(
-                parent: KBuilder.Po5
+                other: KBuilder.Po5
             );
 
             internal static readonly ValveAndFlange Po1B = new ValveAndFlange(
-                inletInchDiameter: 4,
-                outletInchDiameter: 6,
-                inletMillimeterDiameter: 150,
-                outletMillimeterDiameter: 150,
-                inletSelectThickness: RationalNumber.MixedNumber(7, 3, 4),
-                outletSelectThickness: RationalNumber.MixedNumber(8, 1, 4),
-                lessThan300: false
+                inletSize: 4,
+                outletSize: 6,
+                inletFlange: 150,
+                outletFlange: 150,
+                inletCenterToFace: RationalNumber.MixedNumber(7, 3, 4),
+                outletCenterToFace: RationalNumber.MixedNumber(8, 1, 4),
+                isLightWeight: false
             );
 
             internal static readonly ValveAndFlange Po2B = new ValveAndFlange(
-                parent: Po1B,
-                inletPsig: 300
+                other: Po1B,
+                inletFlange: 300
             );
 
             internal static readonly ValveAndFlange Po3B = new ValveAndFlange(
-                parent: Po2B,
-                inletPsig: 600
+                other: Po2B,
+                inletFlange: 600
             );
 
             internal static readonly ValveAndFlange Po4B = new ValveAndFlange(
-                parent: Po3B,
-                inletPsig: 900,
-                outletPsig: 300,
-                inletSelectThickness: RationalNumber.MixedNumber(9, 13, 16),
-                outletSelectThickness: RationalNumber.MixedNumber(9, 3, 16)
+                other: Po3B,
+                inletFlange: 900,
+                outletFlange: 300,
+                inletCenterToFace: RationalNumber.MixedNumber(9, 13, 16),
+                outletCenterToFace: RationalNumber.MixedNumber(9, 3, 16)
             );
 
             internal static readonly ValveAndFlange Po5B = new ValveAndFlange(
-                parent: Po4B,
-                inletPsig: 1500
+                other: Po4B,
+                inletFlange: 1500
             );
 
             protected override NodeA3Values SlAusteniticSetPressureLimits => new NodeA3Values
@@ -231,7 +231,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
         internal partial class MBuilder : Node1Builder
         {
-            public MBuilder(ApiTables parent) : base(parent, isMetric: false) { }
+            public MBuilder(ApiTables parent) : base(parent, isNiCuPilotVafListRestricted: false) { }
 
             protected override ValveAndFlange[] SlCarbonSteelVafs => new[]
             {

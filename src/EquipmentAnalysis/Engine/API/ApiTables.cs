@@ -15,6 +15,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
     {
         internal class NodeA3Values : Dictionary<TemperatureRange, System.Tuple<Int32, Boolean>[]>
         {
+            internal new void Add(TemperatureRange range, params Tuple<Int32, Boolean>[] limits)
+            {
+                base.Add(range, limits);
+            }
         }
 
         /// <summary>

@@ -123,8 +123,8 @@ public partial class ApiTables5thEd : ApiTables
 				}
 				_updatedPilotOperated = true;
 				PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[new TemperatureRange(-20, 100)][Po3S] = Tuple.Create(1330, true);
-				PilotOperatedEncapsulated[ApiValveMaterial.ChromeMoly].A3[new TemperatureRange(-450, -21)][Po3S] = Tuple.Create(1285, true);
-				PilotOperatedEncapsulated[ApiValveMaterial.ChromeMoly].A3[new TemperatureRange(-20, 100)][Po3S] = Tuple.Create(1285, true);
+				PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[new TemperatureRange(-450, -21)][Po3S] = Tuple.Create(1285, true);
+				PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[new TemperatureRange(-20, 100)][Po3S] = Tuple.Create(1285, true);
 				return PilotOperatedEncapsulated;
 			}
 		}
@@ -247,11 +247,11 @@ public partial class ApiTables5thEd : ApiTables
 				_updatedPilotOperated = true;
 				TemperatureRange t = new TemperatureRange(-20, 100);
 				PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[t][Po3] = Tuple.Create(915, true);
-				PilotOperatedEncapsulated[ApiValveMaterial.ChromeMoly].A3[t][Po3] = Tuple.Create(885, true);
+				PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[t][Po3] = Tuple.Create(885, true);
 				t = new TemperatureRange(101, 500);
 				PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[t][Po3] = Tuple.Create(915, true);
-				PilotOperatedEncapsulated[ApiValveMaterial.ChromeMoly].A3[t][Po3] = Tuple.Create(885, true);
-				PilotOperatedEncapsulated[ApiValveMaterial.ChromeMoly].A3[new TemperatureRange(-450, -21)][Po3] = Tuple.Create(885, true);
+				PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[t][Po3] = Tuple.Create(885, true);
+				PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[new TemperatureRange(-450, -21)][Po3] = Tuple.Create(885, true);
 				return PilotOperatedEncapsulated;
 			}
 		}

@@ -9,49 +9,49 @@ namespace BelneLia.EquipmentAnalysis.Engine
         internal partial class FBuilder : Node1Builder
         {
             internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
-                finePipeSize: RationalNumber.MixedNumber(1, 1, 2),
-                nominalPipeSize: 2,
-                pressureClass: 150,
-                orifice: 150,
-                flangeI: RationalNumber.MixedNumber(4, 7, 8),
-                flangeO: RationalNumber.MixedNumber(4, 3, 4),
-                isTall: false);
+                inletSize: RationalNumber.MixedNumber(1, 1, 2),
+                outletSize: 2,
+                inletFlange: 150,
+                outletFlange: 150,
+                inletCenterToFace: RationalNumber.MixedNumber(4, 7, 8),
+                outletCenterToFace: RationalNumber.MixedNumber(4, 3, 4),
+                isLightWeight: false);
             
             internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(
                 Sl1,
-                pressureClass: 300,
-                flangeI: null,
-                flangeO: null,
-                isTall: true);
+                inletFlange: 300,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: true);
             
             internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(
                 Sl2,
-                nominalPipeSize: null,
-                pressureClass: null,
-                orifice: null,
-                flangeO: 6,
-                isTall: false);
+                outletSize: null,
+                inletFlange: null,
+                outletFlange: null,
+                outletCenterToFace: 6,
+                isLightWeight: false);
             
             internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(
                 Sl3,
-                pressureClass: 600);
+                inletFlange: 600);
             
             internal static readonly ValveAndFlange Sl5 = new ValveAndFlange(
                 Sl4,
-                nominalPipeSize: 3,
-                pressureClass: 900,
-                orifice: 300,
-                flangeO: RationalNumber.MixedNumber(6, 1, 2));
+                outletSize: 3,
+                inletFlange: 900,
+                outletFlange: 300,
+                outletCenterToFace: RationalNumber.MixedNumber(6, 1, 2));
             
             internal static readonly ValveAndFlange Sl6 = new ValveAndFlange(
                 Sl5,
-                pressureClass: 1500);
+                inletFlange: 1500);
             
             internal static readonly ValveAndFlange Sl7 = new ValveAndFlange(
                 Sl6,
-                pressureClass: 2500,
-                flangeI: RationalNumber.MixedNumber(5, 1, 2),
-                flangeO: 7);
+                inletFlange: 2500,
+                inletCenterToFace: RationalNumber.MixedNumber(5, 1, 2),
+                outletCenterToFace: 7);
 
             protected override NodeA3Values SlCarbonSteelSetPressureLimits
             {
@@ -222,8 +222,8 @@ namespace BelneLia.EquipmentAnalysis.Engine
                     if(_updatedPilotOperated) return PilotOperatedEncapsulated;
                     
                     _updatedPilotOperated = true;
-                    PilotOperatedEncapsulated[ApiValveMaterial.Stainless304F] = ((ApiTables5thEd) _parent)._F.PilotOperated[ApiValveMaterial.Stainless304F];
-                    PilotOperatedEncapsulated[ApiValveMaterial.Stainless316F] = ((ApiTables5thEd) _parent)._F.PilotOperated[ApiValveMaterial.Stainless316F];
+                    PilotOperatedEncapsulated[ApiValveMaterial.Austenitic] = ((ApiTables5thEd) _parent)._F.PilotOperated[ApiValveMaterial.Austenitic];
+                    PilotOperatedEncapsulated[ApiValveMaterial.Austenitic] = ((ApiTables5thEd) _parent)._F.PilotOperated[ApiValveMaterial.Austenitic];
                     
                     return PilotOperatedEncapsulated;
                 }

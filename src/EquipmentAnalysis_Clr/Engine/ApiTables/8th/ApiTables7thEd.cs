@@ -19,9 +19,9 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 FBuilder.Sl4, null, (RationalNumber)3);
             internal static readonly ValveAndFlange Sl5 = FBuilder.Sl5;
             internal static readonly ValveAndFlange Sl6 = new ValveAndFlange(
-                FBuilder.Sl6, minRatedA: 2, psinD: MixedNumber(6, 1, 8), psoutD: MixedNumber(6, 3, 4));
+                FBuilder.Sl6, inletSize: 2, inletCenterToFace: MixedNumber(6, 1, 8), outletCenterToFace: MixedNumber(6, 3, 4));
             internal static readonly ValveAndFlange Sl7 = new ValveAndFlange(
-                Sl6, maxSetP: 2500);
+                Sl6, inletFlange: 2500);
 
             protected override ValveAndFlange[] SlAusteniticVafs => new ValveAndFlange[]
             {
@@ -298,17 +298,17 @@ namespace BelneLia.EquipmentAnalysis.Engine
             };
 
             internal static readonly ValveAndFlange Po1S = new ValveAndFlange(MixedNumber(1, 1, 2), (RationalNumber)3, 150, 150, MixedNumber(5, 1, 8), MixedNumber(4, 7, 8), false);
-            internal static readonly ValveAndFlange Po2S = new ValveAndFlange(Po1S, maxSetP: 300);
-            internal static readonly ValveAndFlange Po3S = new ValveAndFlange(Po2S, maxSetP: 600);
-            internal static readonly ValveAndFlange Po4S = new ValveAndFlange(Po3S, maxSetP: 900, maxSetT: 300, psinD: MixedNumber(6, 3, 8), psoutD: MixedNumber(6, 3, 4));
-            internal static readonly ValveAndFlange Po5S = new ValveAndFlange(Po4S, maxSetP: 1500);
-            internal static readonly ValveAndFlange Po6S = new ValveAndFlange(Po5S, maxSetP: 2500);
-            internal static readonly ValveAndFlange Po1B = new ValveAndFlange(Po1S, minRatedA: 2, psinD: MixedNumber(5, 3, 8));
-            internal static readonly ValveAndFlange Po2B = new ValveAndFlange(Po1B, maxSetP: 300);
-            internal static readonly ValveAndFlange Po3B = new ValveAndFlange(Po2B, maxSetP: 600);
-            internal static readonly ValveAndFlange Po4B = new ValveAndFlange(Po3B, maxSetP: 900, maxSetT: 300, psinD: MixedNumber(6, 9, 16), psoutD: MixedNumber(6, 3, 4));
-            internal static readonly ValveAndFlange Po5B = new ValveAndFlange(Po4B, maxSetP: 1500);
-            internal static readonly ValveAndFlange Po6B = new ValveAndFlange(Po5B, maxSetP: 2500, psinD: 7);
+            internal static readonly ValveAndFlange Po2S = new ValveAndFlange(Po1S, inletFlange: 300);
+            internal static readonly ValveAndFlange Po3S = new ValveAndFlange(Po2S, inletFlange: 600);
+            internal static readonly ValveAndFlange Po4S = new ValveAndFlange(Po3S, inletFlange: 900, outletFlange: 300, inletCenterToFace: MixedNumber(6, 3, 8), outletCenterToFace: MixedNumber(6, 3, 4));
+            internal static readonly ValveAndFlange Po5S = new ValveAndFlange(Po4S, inletFlange: 1500);
+            internal static readonly ValveAndFlange Po6S = new ValveAndFlange(Po5S, inletFlange: 2500);
+            internal static readonly ValveAndFlange Po1B = new ValveAndFlange(Po1S, inletSize: 2, inletCenterToFace: MixedNumber(5, 3, 8));
+            internal static readonly ValveAndFlange Po2B = new ValveAndFlange(Po1B, inletFlange: 300);
+            internal static readonly ValveAndFlange Po3B = new ValveAndFlange(Po2B, inletFlange: 600);
+            internal static readonly ValveAndFlange Po4B = new ValveAndFlange(Po3B, inletFlange: 900, outletFlange: 300, inletCenterToFace: MixedNumber(6, 9, 16), outletCenterToFace: MixedNumber(6, 3, 4));
+            internal static readonly ValveAndFlange Po5B = new ValveAndFlange(Po4B, inletFlange: 1500);
+            internal static readonly ValveAndFlange Po6B = new ValveAndFlange(Po5B, inletFlange: 2500, inletCenterToFace: 7);
 
             internal override ValveAndFlange[] PoValveAndFlanges => new ValveAndFlange[]
             {

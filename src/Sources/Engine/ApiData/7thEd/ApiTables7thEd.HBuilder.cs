@@ -22,176 +22,176 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 new[] {230, 230, 230, 230, 230, 415};
 
             internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
-                size: RationalNumber.MixedNumber(1, 1, 2),
-                pressureClass: (RationalNumber) 3,
-                minimumSetPressure: 150,
-                backpressure: 150,
-                a1: RationalNumber.MixedNumber(5, 1, 8),
-                a2: RationalNumber.MixedNumber(4, 7, 8),
-                balBellowsAllowed: false
+                inletSize: RationalNumber.MixedNumber(1, 1, 2),
+                outletSize: (RationalNumber) 3,
+                inletFlange: 150,
+                outletFlange: 150,
+                inletCenterToFace: RationalNumber.MixedNumber(5, 1, 8),
+                outletCenterToFace: RationalNumber.MixedNumber(4, 7, 8),
+                isLightWeight: false
             );
 
             internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(
                 Sl1,
-                pressureClass: null,
-                a1: null,
-                minimumSetPressure: 300,
-                backpressure: null,
-                a2: null,
-                balBellowsAllowed: true
+                outletSize: null,
+                inletCenterToFace: null,
+                inletFlange: 300,
+                outletFlange: null,
+                outletCenterToFace: null,
+                isLightWeight: true
             );
 
             internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(
                 Sl2,
-                size: (RationalNumber) 2,
-                a1: null,
-                minimumSetPressure: null,
-                pressureClass: null,
-                a2: null,
-                balBellowsAllowed: false
+                inletSize: (RationalNumber) 2,
+                inletCenterToFace: null,
+                inletFlange: null,
+                outletSize: null,
+                outletCenterToFace: null,
+                isLightWeight: false
             );
 
             internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(
                 Sl3,
-                pressureClass: null,
-                a1: RationalNumber.MixedNumber(6, 1, 16),
-                minimumSetPressure: 600,
-                backpressure: null,
-                a2: RationalNumber.MixedNumber(6, 3, 8)
+                outletSize: null,
+                inletCenterToFace: RationalNumber.MixedNumber(6, 1, 16),
+                inletFlange: 600,
+                outletFlange: null,
+                outletCenterToFace: RationalNumber.MixedNumber(6, 3, 8)
             );
 
             internal static readonly ValveAndFlange Sl5 = new ValveAndFlange(
                 Sl4,
-                pressureClass: null,
-                a1: null,
-                minimumSetPressure: 900,
-                backpressure: null,
-                a2: null
+                outletSize: null,
+                inletCenterToFace: null,
+                inletFlange: 900,
+                outletFlange: null,
+                outletCenterToFace: null
             );
 
             internal static readonly ValveAndFlange Sl6 = new ValveAndFlange(
                 Sl5,
-                pressureClass: null,
-                a1: null,
-                minimumSetPressure: 1500,
-                backpressure: 300,
-                a2: null
+                outletSize: null,
+                inletCenterToFace: null,
+                inletFlange: 1500,
+                outletFlange: 300,
+                outletCenterToFace: null
             );
 
             internal static readonly ValveAndFlange Sl4CM = new ValveAndFlange(
                 Sl3,
-                pressureClass: null,
-                a1: null,
-                minimumSetPressure: 600,
-                backpressure: null,
-                a2: null
+                outletSize: null,
+                inletCenterToFace: null,
+                inletFlange: 600,
+                outletFlange: null,
+                outletCenterToFace: null
             );
 
             internal static readonly ValveAndFlange Po1S = Sl1;
 
             internal static readonly ValveAndFlange Po2S = new ValveAndFlange(
                 Sl2,
-                pressureClass: null,
-                a1: null,
-                minimumSetPressure: null,
-                backpressure: null,
-                a2: null,
-                balBellowsAllowed: false
+                outletSize: null,
+                inletCenterToFace: null,
+                inletFlange: null,
+                outletFlange: null,
+                outletCenterToFace: null,
+                isLightWeight: false
             );
 
             internal static readonly ValveAndFlange Po3S = new ValveAndFlange(
                 Po2S,
-                pressureClass: null,
-                a1: null,
-                minimumSetPressure: 600,
-                backpressure: null,
-                a2: null
+                outletSize: null,
+                inletCenterToFace: null,
+                inletFlange: 600,
+                outletFlange: null,
+                outletCenterToFace: null
             );
 
             internal static readonly ValveAndFlange Po4S = new ValveAndFlange(
                 Po3S,
-                pressureClass: null,
-                minimumSetPressure: 900,
-                backpressure: 300,
-                a1: RationalNumber.MixedNumber(6, 3, 8),
-                a2: RationalNumber.MixedNumber(6, 3, 4)
+                outletSize: null,
+                inletFlange: 900,
+                outletFlange: 300,
+                inletCenterToFace: RationalNumber.MixedNumber(6, 3, 8),
+                outletCenterToFace: RationalNumber.MixedNumber(6, 3, 4)
             );
 
             internal static readonly ValveAndFlange Po5S = new ValveAndFlange(
                 Po4S,
-                pressureClass: null,
-                a1: null,
-                minimumSetPressure: 1500,
-                backpressure: null,
-                a2: null
+                outletSize: null,
+                inletCenterToFace: null,
+                inletFlange: 1500,
+                outletFlange: null,
+                outletCenterToFace: null
             );
 
             internal static readonly ValveAndFlange Po6S = new ValveAndFlange(
                 Po5S,
-                pressureClass: null,
-                a1: null,
-                minimumSetPressure: 2500,
-                backpressure: null,
-                a2: null
+                outletSize: null,
+                inletCenterToFace: null,
+                inletFlange: 2500,
+                outletFlange: null,
+                outletCenterToFace: null
             );
 
             internal static readonly ValveAndFlange Po1B = new ValveAndFlange(
                 Po1S,
-                size: (RationalNumber) 2,
-                pressureClass: null,
-                minimumSetPressure: null,
-                backpressure: null,
-                a1: RationalNumber.MixedNumber(5, 3, 8),
-                a2: null
+                inletSize: (RationalNumber) 2,
+                outletSize: null,
+                inletFlange: null,
+                outletFlange: null,
+                inletCenterToFace: RationalNumber.MixedNumber(5, 3, 8),
+                outletCenterToFace: null
             );
 
             internal static readonly ValveAndFlange Po2B = new ValveAndFlange(
                 Po1B,
-                pressureClass: null,
-                a1: null,
-                minimumSetPressure: 300,
-                backpressure: null,
-                a2: null
+                outletSize: null,
+                inletCenterToFace: null,
+                inletFlange: 300,
+                outletFlange: null,
+                outletCenterToFace: null
             );
 
 
             internal static readonly ValveAndFlange Po3B = new ValveAndFlange(
                 Po1B,
-                pressureClass: null,
-                a1: null,
-                minimumSetPressure: 600,
-                backpressure: null,
-                a2: null
+                outletSize: null,
+                inletCenterToFace: null,
+                inletFlange: 600,
+                outletFlange: null,
+                outletCenterToFace: null
             );
 
 
             internal static readonly ValveAndFlange Po4B = new ValveAndFlange(
                 Po4S,
-                size: (RationalNumber) 2,
-                pressureClass: null,
-                minimumSetPressure: null,
-                backpressure: null,
-                a1: RationalNumber.MixedNumber(6, 9, 16),
-                a2: null
+                inletSize: (RationalNumber) 2,
+                outletSize: null,
+                inletFlange: null,
+                outletFlange: null,
+                inletCenterToFace: RationalNumber.MixedNumber(6, 9, 16),
+                outletCenterToFace: null
             );
 
 
             internal static readonly ValveAndFlange Po5B = new ValveAndFlange(
                 Po4B,
-                pressureClass: null,
-                a1: null,
-                minimumSetPressure: 1500,
-                backpressure: null,
-                a2: null
+                outletSize: null,
+                inletCenterToFace: null,
+                inletFlange: 1500,
+                outletFlange: null,
+                outletCenterToFace: null
             );
 
             internal static readonly ValveAndFlange Po6B = new ValveAndFlange(
                 Po5B,
-                pressureClass: null,
-                minimumSetPressure: 2500,
-                backpressure: null,
-                a1: (RationalNumber) 7,
-                a2: null
+                outletSize: null,
+                inletFlange: 2500,
+                outletFlange: null,
+                inletCenterToFace: (RationalNumber) 7,
+                outletCenterToFace: null
             );
 
             internal override ValveAndFlange[] PoValveAndFlanges =>

@@ -119,15 +119,15 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
                     _updatedPilotOperated = true;
 
-                    var a31 = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteelPwhtIiihi1].A3;
+                    var a31 = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3;
                     a31[new TemperatureRange(-20, 100)][Po6S] = Tuple.Create(4620, false);
                     a31[new TemperatureRange(101, 500)][Po6S] = Tuple.Create(4620, false);
 
-                    var a32 = PilotOperated[ApiValveMaterial.Ss316].A3;
+                    var a32 = PilotOperated[ApiValveMaterial.Austenitic].A3;
                     a32[new TemperatureRange(-450, -21)][Po6S] = Tuple.Create(4495, false);
                     a32[new TemperatureRange(-20, 100)][Po6S] = Tuple.Create(4495, false);
 
-                    var a33 = PilotOperated[ApiValveMaterial.Alloy20IiiiiAiaiiA1].A3;
+                    var a33 = PilotOperated[ApiValveMaterial.Alloy20].A3;
                     a33[new TemperatureRange(-20, 100)][Po6S] = Tuple.Create(3750, false);
                     a33[new TemperatureRange(101, 300)][Po6S] = Tuple.Create(3750, false);
 

@@ -128,22 +128,22 @@ namespace BelneLia.EquipmentAnalysis.Engine
                     _updatedPilotOperated = true;
                     
                     var c35 = new TemperatureRange(-450, -21);
-                    const ApiValveMaterial carbonSteel = ApiValveMaterial.CarbonSteel;
+                    const ApiValveMaterial carbonSteel = ApiValveMaterial.Austenitic;
                     var d5 = PilotOperatedEncapsulated[carbonSteel].A3[c35];
                     d5[Po3S] = Tuple.Create(1375, false);
                     d5[Po5S] = Tuple.Create(3530, false);
 
                     var c35To100 = new TemperatureRange(-20, 100);
-                    var t17 = PilotOperatedEncapsulated[ApiValveMaterial.NiCu].A3[c35To100];
+                    var t17 = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[c35To100];
                     t17[Po3S] = Tuple.Create(1425, false);
                     t17[Po5S] = Tuple.Create(3630, false);
                     
                     var ad35 = PilotOperatedEncapsulated[carbonSteel].A3[c35To100];
                     ad35[Po3S] = Tuple.Create(1375, false);
                     ad35[Po5S] = Tuple.Create(3530, false);
-                    var an35 = PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[c35To100];
+                    var an35 = PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].A3[c35To100];
                     an35[Po3S] = Tuple.Create(1150, false);
-                    var ax34 = PilotOperatedEncapsulated[ApiValveMaterial.ChromeMoly].A3[c35To100];
+                    var ax34 = PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[c35To100];
                     ax34[Po3S] = Tuple.Create(1150, false);
                     ax34[Po5S] = Tuple.Create(2940, false);
 
@@ -156,168 +156,166 @@ namespace BelneLia.EquipmentAnalysis.Engine
             #region Valves and Flanges from 2. Orifice Sizing
 
             internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
-                codeLetter: KBuilder.Sl1,
-                flangeArea: null,
-                set: null,
-                inletNpsInMain: null,
-                outletNpsInMain: null,
-                orificeArea: null,
-                orificeDesignation: RationalNumber.MixedNumber(6, 1, 2),
-                combination: null);
+                other: KBuilder.Sl1,
+                inletSize: null,
+                inletFlange: null,
+                outletFlange: null,
+                outletSize: null,
+                outletCenterToFace: RationalNumber.MixedNumber(6, 1, 2),
+                isLightWeight: null);
             
             internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(
-                previous: Sl1,
-                flangeArea: null,
-                orificeArea: null,
-                inletNpsInMain: new int?(300),
-                outletNpsInMain: null,
-                inletNominal: null,
-                outletNominal: null,
-                combination: true);
+                other: Sl1,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: new int?(300),
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: true);
             
             internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(
-                inletNpsInMain: 4,
-                outletNpsInMain: 6,
-                set: 300,
-                backpressure: 150,
-                inletNominal: RationalNumber
+                inletSize: 4,
+                outletSize: 6,
+                inletFlange: 300,
+                outletFlange: 150,
+                inletCenterToFace: RationalNumber
                     .MixedNumber(7, 1, 16),
-                outletNominal: RationalNumber
+                outletCenterToFace: RationalNumber
                     .MixedNumber(7, 1, 8),
-                combination: false);
+                isLightWeight: false);
             
             internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(
-                previous: Sl3,
-                flangeArea: null,
-                orificeArea: null,
-                inletNpsInMain: new int?(600),
-                outletNpsInMain: null,
-                inletNominal: null,
-                outletNominal: (RationalNumber)8,
-                combination: null);
+                other: Sl3,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: new int?(600),
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: (RationalNumber)8,
+                isLightWeight: null);
             
             internal static readonly ValveAndFlange Sl5 = new ValveAndFlange(
-                previous: Sl4,
-                flangeArea: null,
-                orificeArea: null,
-                inletNpsInMain: new int?(900),
-                outletNpsInMain: null,
-                inletNominal: RationalNumber
+                other: Sl4,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: new int?(900),
+                outletFlange: null,
+                inletCenterToFace: RationalNumber
                     .MixedNumber(7, 3, 4),
-                outletNominal: RationalNumber
+                outletCenterToFace: RationalNumber
                     .MixedNumber(8, 3, 4),
-                combination: null);
+                isLightWeight: null);
             
             internal static readonly ValveAndFlange Sl6 = new ValveAndFlange(
-                previous: Sl5,
-                flangeArea: null,
-                orificeArea: null,
-                inletNpsInMain: new int?(1500),
-                outletNpsInMain: null,
-                inletNominal: null,
-                outletNominal: null,
-                combination: null);
+                other: Sl5,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: new int?(1500),
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null);
             
             internal static readonly ValveAndFlange Po1S = new ValveAndFlange(
-                codeLetter: KBuilder.Po1,
-                flangeArea: null,
-                set: null,
-                inletNpsInMain: null,
-                outletNpsInMain: null,
-                orificeArea: null,
-                orificeDesignation: null,
-                combination: null);
+                other: KBuilder.Po1,
+                inletSize: null,
+                inletFlange: null,
+                outletFlange: null,
+                outletSize: null,
+                outletCenterToFace: null,
+                isLightWeight: null);
             
             internal static readonly ValveAndFlange Po2S = new ValveAndFlange(
-                previous: KBuilder.Po2,
-                flangeArea: null,
-                orificeArea: null,
-                inletNpsInMain: null,
-                outletNpsInMain: null,
-                inletNominal: null,
-                outletNominal: null,
-                combination: null);
+                other: KBuilder.Po2,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: null,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null);
             
             internal static readonly ValveAndFlange Po3S = new ValveAndFlange(
-                previous: KBuilder.Po3,
-                flangeArea: null,
-                orificeArea: null,
-                inletNpsInMain: null,
-                outletNpsInMain: null,
-                inletNominal: null,
-                outletNominal: null,
-                combination: null);
+                other: KBuilder.Po3,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: null,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null);
             
             internal static readonly ValveAndFlange Po4S = new ValveAndFlange(
-                previous: KBuilder.Po4,
-                flangeArea: null,
-                orificeArea: null,
-                inletNpsInMain: null,
-                outletNpsInMain: null,
-                inletNominal: null,
-                outletNominal: null,
-                combination: null);
+                other: KBuilder.Po4,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: null,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null);
             
             internal static readonly ValveAndFlange Po5S = new ValveAndFlange(
-                previous: KBuilder.Po5,
-                flangeArea: null,
-                orificeArea: null,
-                inletNpsInMain: null,
-                outletNpsInMain: null,
-                inletNominal: null,
-                outletNominal: null,
-                combination: null);
+                other: KBuilder.Po5,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: null,
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null);
             
             internal static readonly ValveAndFlange Po1B = new ValveAndFlange(
-                inletNpsInMain: 4,
-                outletNpsInMain: 6,
-                set: 150,
-                backpressure: 150,
-                inletNominal: RationalNumber
+                inletSize: 4,
+                outletSize: 6,
+                inletFlange: 150,
+                outletFlange: 150,
+                inletCenterToFace: RationalNumber
                     .MixedNumber(7, 3, 4),
-                outletNominal: RationalNumber.MixedNumber(8, 1, 4),
-                combination: false);
+                outletCenterToFace: RationalNumber.MixedNumber(8, 1, 4),
+                isLightWeight: false);
             
             internal static readonly ValveAndFlange Po2B = new ValveAndFlange(
-                previous: Po1B,
-                flangeArea: null,
-                orificeArea: null,
-                inletNpsInMain: new int?(300),
-                outletNpsInMain: null,
-                inletNominal: null,
-                outletNominal: null,
-                combination: null);
+                other: Po1B,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: new int?(300),
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null);
             
             internal static readonly ValveAndFlange Po3B = new ValveAndFlange(
-                previous: Po2B,
-                flangeArea: null,
-                orificeArea: null,
-                inletNpsInMain: new int?(600),
-                outletNpsInMain: null,
-                inletNominal: null,
-                outletNominal: null,
-                combination: null);
+                other: Po2B,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: new int?(600),
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null);
             
             internal static readonly ValveAndFlange Po4B = new ValveAndFlange(
-                previous: Po3B,
-                flangeArea: null,
-                inletNpsInMain: new int?(900),
-                outletNpsInMain: new int?(300),
-                inletNominal: RationalNumber
+                other: Po3B,
+                inletSize: null,
+                inletFlange: new int?(900),
+                outletFlange: new int?(300),
+                inletCenterToFace: RationalNumber
                     .MixedNumber(9, 13, 16),
-                outletNominal: RationalNumber
+                outletCenterToFace: RationalNumber
                     .MixedNumber(9, 3, 16),
-                orificeArea: null,
-                combination: null);
+                outletSize: null,
+                isLightWeight: null);
             internal static readonly ValveAndFlange Po5B = new ValveAndFlange(
-                previous: Po4B,
-                flangeArea: null,
-                orificeArea: null,
-                inletNpsInMain: new int?(1500),
-                outletNpsInMain: null,
-                inletNominal: null,
-                outletNominal: null,
-                combination: null);
+                other: Po4B,
+                inletSize: null,
+                outletSize: null,
+                inletFlange: new int?(1500),
+                outletFlange: null,
+                inletCenterToFace: null,
+                outletCenterToFace: null,
+                isLightWeight: null);
 
             #endregion
         }
