@@ -402,7 +402,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                     var n = new NodeA3Values();
                     n.Add(new TemperatureRange(-20, 450), Tuple.Create(100, false), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
                     n.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
-                    n.Add(new TemperatureRange(800, 900), Tuple.Create(50, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
+                    n.Add(new TemperatureRange(801, 900), Tuple.Create(50, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
 
                     return n;
                 }

@@ -361,7 +361,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             /// <returns>The given valve material if any, otherwise all keys.</returns>
             internal IEnumerable<ApiValveMaterial> RelevantKeys(ApiValveMaterial? valveMaterial)
             {
-                return valveMaterial.HasValue ? new ApiValveMaterial[] { valveMaterial.Value } : Keys;
+                return valveMaterial.HasValue ? Keys.Where(k => k == valveMaterial.Value) : Keys;
             }
         }
 
