@@ -66,7 +66,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
       
       public Pressure MaxSetPressure(Temperature t)
       {
-          if (!Constraints.Any(c => c.MinTemperature <= t && c.MaxTemperature > t))
+          if (!Constraints.Any(c => c.MinTemperature <= t && c.MaxTemperature >= t))
               return new Pressure();
 
           var constraints = Constraints.Single(c => c.MinTemperature <= t && c.MaxTemperature >= t);
@@ -75,10 +75,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
       public Pressure OutletPressureLimit(Temperature t)
       {
-          if (!Constraints.Any(c => c.MinTemperature <= t && c.MaxTemperature > t))
+          if (!Constraints.Any(c => c.MinTemperature <= t && c.MaxTemperature >= t))
               return new Pressure();
 
-         var constraints = Constraints.Single(c => c.MinTemperature <= t && c.MaxTemperature > t);
+         var constraints = Constraints.Single(c => c.MinTemperature <= t && c.MaxTemperature >= t);
          return constraints.OutletPressureLimit;
       }
 
