@@ -9,7 +9,7 @@ namespace BelneLia.EquipmentAnalysis.Engine.Tests
 {
     public class SearchTests
     {
-        private static Temperature F(double value) => new Temperature(value, Units.F);
+        internal static Temperature F(double value) => new Temperature(value, Units.F);
 
         private static Pressure Psig(double value) => Pressure.Gauge(value, Units.psi);
 

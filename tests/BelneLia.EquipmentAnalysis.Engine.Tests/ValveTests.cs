@@ -3,13 +3,12 @@ using BelneLia.EquipmentAnalysis.Engine;
 using BelneLia.EquipmentAnalysis.Infrastructure;
 using BelneLia.EquipmentAnalysis.Resources;
 using Xunit;
+using static BelneLia.EquipmentAnalysis.Engine.Tests.SearchTests;
 
 namespace BelneLia.EquipmentAnalysis.Engine.Tests
 {
     public class ValveTests
     {
-        private static Temperature F(double value) => new Temperature(value, Units.F);
-
         private static ApiValveAndFlange Find7thJ300() =>
             new ApiTables7thEd().FindOrifices(designation: ApiDesignation.J, psvType: PsvType.Conventional,
                 valveMaterial: ApiValveMaterial.CarbonSteel, inletSize: 3, inletFlange: 300).Single();
