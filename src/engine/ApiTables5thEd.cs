@@ -302,7 +302,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 				{
 					NodeA3Values tuple = new NodeA3Values();
 					tuple.Add(new TemperatureRange(-20, 100), 
-						Tuple.Create(28, true), Tuple.Create(285, true), Tuple.Create(525, true), Tuple.Create(1000, true), Tuple.Create(0, true));
+						Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(525, true), Tuple.Create(1000, true), Tuple.Create(0, true));
 					tuple.Add(new TemperatureRange(101, 450), 
 						Tuple.Create(185, true), Tuple.Create(285, true), Tuple.Create(525, true), Tuple.Create(1000, true), Tuple.Create(0, true));
 					tuple.Add(new TemperatureRange(451, 800), 

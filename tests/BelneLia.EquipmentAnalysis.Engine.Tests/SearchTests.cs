@@ -85,6 +85,19 @@ namespace BelneLia.EquipmentAnalysis.Engine.Tests
         }
 
         [Fact]
+        public void FifthEditionLimitsDoNotRiseWithTheTemperatureOrFallWithTheFlangeClass()
+        {
+            var tables = new ApiTables5thEd();
+            int[] Flanges(ApiDesignation designation, ApiValveMaterial material, double temperature, double setPressure) =>
+                tables.FindOrifices(designation: designation, psvType: PsvType.Conventional, valveMaterial: material,
+                    reliefTemperature: F(temperature), setPressure: Psig(setPressure)).Select(v => v.InletFlange).ToArray();
+
+            Assert.Equal(new[] { 150, 300, 600 }, Flanges(ApiDesignation.P, ApiValveMaterial.CarbonSteel, 50, 100));
+            Assert.Equal(new[] { 1500 }, Flanges(ApiDesignation.K, ApiValveMaterial.Austenitic, 50, 2200));
+            Assert.Empty(Flanges(ApiDesignation.K, ApiValveMaterial.Austenitic, 300, 2300));
+        }
+
+        [Fact]
         public void SizeFlangeAndLightweightFiltersNarrowTheAnswer()
         {
             var tables = new ApiTables7thEd();

@@ -446,7 +446,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                                 Tuple.Create(275, true),
                                 Tuple.Create(720, true),
                                 Tuple.Create(1440, true),
-                                Tuple.Create(2360, true),
+                                Tuple.Create(2160, true),
                                 Tuple.Create(2220, true),
                         });
                     values.Add(
@@ -458,7 +458,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                                 Tuple.Create(495, true),
                                 Tuple.Create(975, true),
                                 Tuple.Create(1485, true),
-                                Tuple.Create(2480, true),
+                                Tuple.Create(2220, true),
                         });
                     values.Add(
                         range: new TemperatureRange(451, 800),
