@@ -66,6 +66,9 @@ namespace BelneLia.EquipmentAnalysis.Engine.Tests
 
             Assert.True(Find7thJ300() == Find7thJ300());
             Assert.True(Find7thJ300() != other);
+            ApiValveAndFlange none = null;
+            Assert.True(none == null);
+            Assert.True(other != none);
             Assert.True(new ApiOrificeConstraints(101, 450, 620, 285, true, true) == new ApiOrificeConstraints(101, 450, 620, 285, false, false));
             Assert.Equal((object)new ApiOrificeConstraints(101, 450, 620, 285), new ApiOrificeConstraints(101, 450, 620, 285, false));
             Assert.NotEqual(new ApiOrificeConstraints(101, 450, 620, 285), new ApiOrificeConstraints(101, 450, 620, 286));

@@ -117,7 +117,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
       public static bool operator ==(ApiValveAndFlange lhs, ApiValveAndFlange rhs)
       {
-         return lhs.Equals(rhs);
+         return ReferenceEquals(lhs, null) ? ReferenceEquals(rhs, null) : lhs.Equals(rhs);
       }
 
       public static bool operator !=(ApiValveAndFlange lhs, ApiValveAndFlange rhs)
