@@ -475,7 +475,8 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 var that = (ValveAndFlange)obj;
                 return InletSize == that.InletSize && OutletSize == that.OutletSize
                     && InletFlange == that.InletFlange && OutletFlange == that.OutletFlange
-                    && InletCenterToFace == that.InletCenterToFace && OutletCenterToFace == that.OutletCenterToFace;
+                    && InletCenterToFace == that.InletCenterToFace && OutletCenterToFace == that.OutletCenterToFace
+                    && IsLightWeight == that.IsLightWeight;
             }
 
             public static bool operator ==(ValveAndFlange lhs, ValveAndFlange rhs)
