@@ -4,7 +4,7 @@ namespace BelneLia.EquipmentAnalysis.Resources
 {
     public static class MyMath
     {
-        /// <summary>Rounds a value to the given number of fractional digits, as Math.Round does.</summary>
+        /// <summary>Rounds a value as Math.Round does and returns it as an int, dropping any fraction left.</summary>
         public static int RoundedInt(double value, int digits, MidpointRounding mode)
         {
             return (int)Math.Round(value, digits, mode);
