@@ -13,9 +13,10 @@ namespace BelneLia.EquipmentAnalysis.Engine.Tests
 
         private static Pressure Psig(double value) => Pressure.Gauge(value, Units.psi);
 
-        private static int[] InletFlanges(ApiTables tables, double temperature, Pressure setPressure, double backpressure) =>
-            tables.FindOrifices(designation: ApiDesignation.J, psvType: PsvType.Conventional,
-                    valveMaterial: ApiValveMaterial.CarbonSteel, reliefTemperature: F(temperature),
+        private static int[] InletFlanges(ApiTables tables, double temperature, Pressure setPressure, double backpressure,
+            ApiDesignation designation = ApiDesignation.J, ApiValveMaterial material = ApiValveMaterial.CarbonSteel) =>
+            tables.FindOrifices(designation: designation, psvType: PsvType.Conventional,
+                    valveMaterial: material, reliefTemperature: F(temperature),
                     setPressure: setPressure, backpressure: Psig(backpressure))
                 .Select(v => v.InletFlange).ToArray();
 
@@ -88,13 +89,10 @@ namespace BelneLia.EquipmentAnalysis.Engine.Tests
         public void FifthEditionLimitsDoNotRiseWithTheTemperatureOrFallWithTheFlangeClass()
         {
             var tables = new ApiTables5thEd();
-            int[] Flanges(ApiDesignation designation, ApiValveMaterial material, double temperature, double setPressure) =>
-                tables.FindOrifices(designation: designation, psvType: PsvType.Conventional, valveMaterial: material,
-                    reliefTemperature: F(temperature), setPressure: Psig(setPressure)).Select(v => v.InletFlange).ToArray();
 
-            Assert.Equal(new[] { 150, 300, 600 }, Flanges(ApiDesignation.P, ApiValveMaterial.CarbonSteel, 50, 100));
-            Assert.Equal(new[] { 1500 }, Flanges(ApiDesignation.K, ApiValveMaterial.Austenitic, 50, 2200));
-            Assert.Empty(Flanges(ApiDesignation.K, ApiValveMaterial.Austenitic, 300, 2300));
+            Assert.Equal(new[] { 150, 300, 600 }, InletFlanges(tables, 50, Psig(100), 0, ApiDesignation.P));
+            Assert.Equal(new[] { 1500 }, InletFlanges(tables, 50, Psig(2200), 0, ApiDesignation.K, ApiValveMaterial.Austenitic));
+            Assert.Empty(InletFlanges(tables, 300, Psig(2300), 0, ApiDesignation.K, ApiValveMaterial.Austenitic));
         }
 
         [Fact]
