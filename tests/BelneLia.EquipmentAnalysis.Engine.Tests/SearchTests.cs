@@ -134,6 +134,9 @@ namespace BelneLia.EquipmentAnalysis.Engine.Tests
             var constraint = Assert.Single(valve.Constraints);
             Assert.Equal(4620, constraint.MaxSetP);
             Assert.False(constraint.IsSetPressureLimitASMEFlangeLimit);
+
+            Assert.Equal(new RationalNumber(1), new ApiTables5thEd().FindOrifices(designation: ApiDesignation.G,
+                psvType: PsvType.PilotOperated, valveMaterial: ApiValveMaterial.NickelCopper).First().InletSize);
         }
     }
 }

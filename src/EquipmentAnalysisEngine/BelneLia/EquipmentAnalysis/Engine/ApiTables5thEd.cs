@@ -223,7 +223,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                     
                     _updatedPilotOperated = true;
                     PilotOperatedEncapsulated[ApiValveMaterial.Austenitic] = ((ApiTables5thEd) _parent)._F.PilotOperated[ApiValveMaterial.Austenitic];
-                    PilotOperatedEncapsulated[ApiValveMaterial.Austenitic] = ((ApiTables5thEd) _parent)._F.PilotOperated[ApiValveMaterial.Austenitic];
+                    PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper] = ((ApiTables5thEd) _parent)._F.PilotOperated[ApiValveMaterial.NickelCopper];
                     
                     return PilotOperatedEncapsulated;
                 }
