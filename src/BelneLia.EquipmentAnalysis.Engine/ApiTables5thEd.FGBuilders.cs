@@ -57,11 +57,11 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var nsca3 = new NodeA3Values();
-                    nsca3.Add(new TemperatureRange( -20, 100), new[] { Tuple.Create( 285, true), Tuple.Create( 285, true), Tuple.Create( 740, true), Tuple.Create( 1480, true), Tuple.Create( 2220, true), Tuple.Create( 3705, true), Tuple.Create( 5000, true) });
-                    nsca3.Add(new TemperatureRange( 101, 450), new[] { Tuple.Create( 185, true), Tuple.Create( 285, true), Tuple.Create( 615, true), Tuple.Create( 1235, true), Tuple.Create( 1845, true), Tuple.Create( 3080, true), Tuple.Create( 5000, true) });
-                    nsca3.Add(new TemperatureRange( 451, 800), new[] { Tuple.Create(  80, true), Tuple.Create( 285, true), Tuple.Create( 410, true), Tuple.Create(  825, true), Tuple.Create( 1235, true), Tuple.Create( 2060, true), Tuple.Create( 3430, true) });
-                    return nsca3;
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange( -20, 100), new[] { Tuple.Create( 285, true), Tuple.Create( 285, true), Tuple.Create( 740, true), Tuple.Create( 1480, true), Tuple.Create( 2220, true), Tuple.Create( 3705, true), Tuple.Create( 5000, true) });
+                    limits.Add(new TemperatureRange( 101, 450), new[] { Tuple.Create( 185, true), Tuple.Create( 285, true), Tuple.Create( 615, true), Tuple.Create( 1235, true), Tuple.Create( 1845, true), Tuple.Create( 3080, true), Tuple.Create( 5000, true) });
+                    limits.Add(new TemperatureRange( 451, 800), new[] { Tuple.Create(  80, true), Tuple.Create( 285, true), Tuple.Create( 410, true), Tuple.Create(  825, true), Tuple.Create( 1235, true), Tuple.Create( 2060, true), Tuple.Create( 3430, true) });
+                    return limits;
                 }
             }
             protected override Tuple<int, bool>[] ConventionalCarbonSteelBackpressureLimits
@@ -73,10 +73,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var cma3 = new NodeA3Values();
-                    cma3.Add(new TemperatureRange( ChromeMolyMinTemperature, 800), new[] { Tuple.Create( 510, true), Tuple.Create( 1015, true), Tuple.Create( 1525, true), Tuple.Create( 2540, true), Tuple.Create( 4230, true) });
-                    cma3.Add(new TemperatureRange( 801, 1000),                     new[] { Tuple.Create( 215, true), Tuple.Create(  430, true), Tuple.Create(  650, true), Tuple.Create( 1080, true), Tuple.Create( 1800, true) });
-                    return cma3;
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange( ChromeMolyMinTemperature, 800), new[] { Tuple.Create( 510, true), Tuple.Create( 1015, true), Tuple.Create( 1525, true), Tuple.Create( 2540, true), Tuple.Create( 4230, true) });
+                    limits.Add(new TemperatureRange( 801, 1000),                     new[] { Tuple.Create( 215, true), Tuple.Create(  430, true), Tuple.Create(  650, true), Tuple.Create( 1080, true), Tuple.Create( 1800, true) });
+                    return limits;
                 }
             }
             protected override Tuple<int, bool>[] ConventionalChromeMolyBackpressureLimits { get { return new[] { Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(740, true), Tuple.Create(740, true), Tuple.Create(740, true) }; } }
@@ -87,13 +87,13 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var austenitica3 = new NodeA3Values();
-                    austenitica3.Add(new TemperatureRange( -450,   -76), new[] { Tuple.Create( 275, true), Tuple.Create( 275, true), Tuple.Create( 720, true), Tuple.Create( 1440, true), Tuple.Create( 2160, true), Tuple.Create( 2200, true), Tuple.Create( 3400, true) });
-                    austenitica3.Add(new TemperatureRange(  -75,   100), new[] { Tuple.Create( 275, true), Tuple.Create( 275, true), Tuple.Create( 720, true), Tuple.Create( 1440, true), Tuple.Create( 2160, true), Tuple.Create( 3600, true), Tuple.Create( 5000, true) });
-                    austenitica3.Add(new TemperatureRange(  101,   450), new[] { Tuple.Create( 180, true), Tuple.Create( 180, true), Tuple.Create( 495, true), Tuple.Create(  975, true), Tuple.Create( 1485, true), Tuple.Create( 2480, true), Tuple.Create( 4130, true) });
-                    austenitica3.Add(new TemperatureRange(  451,   800), new[] { Tuple.Create(  80, true), Tuple.Create(  80, true), Tuple.Create( 420, true), Tuple.Create(  845, true), Tuple.Create( 1265, true), Tuple.Create( 2110, true), Tuple.Create( 3520, true) });
-                    austenitica3.Add(new TemperatureRange(  801,  1000), new[] { Tuple.Create(  20, true), Tuple.Create(  20, true), Tuple.Create( 350, true), Tuple.Create(  700, true), Tuple.Create( 1050, true), Tuple.Create( 1750, true), Tuple.Create( 2915, true) });
-                    return austenitica3;
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange( -450,   -76), new[] { Tuple.Create( 275, true), Tuple.Create( 275, true), Tuple.Create( 720, true), Tuple.Create( 1440, true), Tuple.Create( 2160, true), Tuple.Create( 2200, true), Tuple.Create( 3400, true) });
+                    limits.Add(new TemperatureRange(  -75,   100), new[] { Tuple.Create( 275, true), Tuple.Create( 275, true), Tuple.Create( 720, true), Tuple.Create( 1440, true), Tuple.Create( 2160, true), Tuple.Create( 3600, true), Tuple.Create( 5000, true) });
+                    limits.Add(new TemperatureRange(  101,   450), new[] { Tuple.Create( 180, true), Tuple.Create( 180, true), Tuple.Create( 495, true), Tuple.Create(  975, true), Tuple.Create( 1485, true), Tuple.Create( 2480, true), Tuple.Create( 4130, true) });
+                    limits.Add(new TemperatureRange(  451,   800), new[] { Tuple.Create(  80, true), Tuple.Create(  80, true), Tuple.Create( 420, true), Tuple.Create(  845, true), Tuple.Create( 1265, true), Tuple.Create( 2110, true), Tuple.Create( 3520, true) });
+                    limits.Add(new TemperatureRange(  801,  1000), new[] { Tuple.Create(  20, true), Tuple.Create(  20, true), Tuple.Create( 350, true), Tuple.Create(  700, true), Tuple.Create( 1050, true), Tuple.Create( 1750, true), Tuple.Create( 2915, true) });
+                    return limits;
                 }
             }
             protected override Tuple<int, bool>[] ConventionalAusteniticBackpressureLimits { get { return new[] { Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(600, true), Tuple.Create(600, true), Tuple.Create(720, true) }; } }
@@ -104,9 +104,9 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var anca3 = new NodeA3Values();
-                    anca3.Add(new TemperatureRange( -20, 600), new[] { Tuple.Create( 140, true), Tuple.Create( 140, true), Tuple.Create( 360, true), Tuple.Create( 720, true) });
-                    return anca3;
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange( -20, 600), new[] { Tuple.Create( 140, true), Tuple.Create( 140, true), Tuple.Create( 360, true), Tuple.Create( 720, true) });
+                    return limits;
                 }
             }
             protected override Tuple<int, bool>[] ConventionalNiCuBackpressureLimits { get { return new[] { Tuple.Create(140, true), Tuple.Create(140, true), Tuple.Create(140, true), Tuple.Create(140, true) }; } }
@@ -117,10 +117,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var ca3 = new NodeA3Values();
-                    ca3.Add(new TemperatureRange( -20, 100), new[] { Tuple.Create( 230, true), Tuple.Create( 230, true), Tuple.Create(  600, true), Tuple.Create( 1200, true), Tuple.Create( 1800, true), Tuple.Create( 3000, true), Tuple.Create( 5000, true) });
-                    ca3.Add(new TemperatureRange( 101, 300), new[] { Tuple.Create( 180, true), Tuple.Create( 180, true), Tuple.Create(  465, true), Tuple.Create(  930, true), Tuple.Create( 1395, true), Tuple.Create( 2330, true), Tuple.Create( 3880, true) });
-                    return ca3;
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange( -20, 100), new[] { Tuple.Create( 230, true), Tuple.Create( 230, true), Tuple.Create(  600, true), Tuple.Create( 1200, true), Tuple.Create( 1800, true), Tuple.Create( 3000, true), Tuple.Create( 5000, true) });
+                    limits.Add(new TemperatureRange( 101, 300), new[] { Tuple.Create( 180, true), Tuple.Create( 180, true), Tuple.Create(  465, true), Tuple.Create(  930, true), Tuple.Create( 1395, true), Tuple.Create( 2330, true), Tuple.Create( 3880, true) });
+                    return limits;
                 }
             }
             protected override Tuple<int, bool>[] ConventionalAlloy20BackpressureLimits { get { return new[] { Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(600, true), Tuple.Create(600, true), Tuple.Create(600, true) }; } }
@@ -142,11 +142,11 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var nsca3 = new NodeA3Values();
-                    nsca3.Add(new TemperatureRange( -20, 100), new[] { Tuple.Create( 285, true), Tuple.Create( 285, true), Tuple.Create( 740, true), Tuple.Create( 1480, true), Tuple.Create( 2220, true), Tuple.Create( 3705, true), Tuple.Create( 3705, true) });
-                    nsca3.Add(new TemperatureRange( 101, 450), new[] { Tuple.Create( 185, true), Tuple.Create( 285, true), Tuple.Create( 615, true), Tuple.Create( 1235, true), Tuple.Create( 1845, true), Tuple.Create( 3080, true), Tuple.Create( 3705, true) });
-                    nsca3.Add(new TemperatureRange( 451, 800), new[] { Tuple.Create(  80, true), Tuple.Create( 285, true), Tuple.Create( 410, true), Tuple.Create(  825, true), Tuple.Create( 1235, true), Tuple.Create( 2060, true), Tuple.Create( 3430, true) });
-                    return nsca3;
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange( -20, 100), new[] { Tuple.Create( 285, true), Tuple.Create( 285, true), Tuple.Create( 740, true), Tuple.Create( 1480, true), Tuple.Create( 2220, true), Tuple.Create( 3705, true), Tuple.Create( 3705, true) });
+                    limits.Add(new TemperatureRange( 101, 450), new[] { Tuple.Create( 185, true), Tuple.Create( 285, true), Tuple.Create( 615, true), Tuple.Create( 1235, true), Tuple.Create( 1845, true), Tuple.Create( 3080, true), Tuple.Create( 3705, true) });
+                    limits.Add(new TemperatureRange( 451, 800), new[] { Tuple.Create(  80, true), Tuple.Create( 285, true), Tuple.Create( 410, true), Tuple.Create(  825, true), Tuple.Create( 1235, true), Tuple.Create( 2060, true), Tuple.Create( 3430, true) });
+                    return limits;
                 }
             }
             protected override Tuple<int, bool>[] ConventionalCarbonSteelBackpressureLimits
@@ -158,10 +158,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var cma3 = new NodeA3Values();
-                    cma3.Add(new TemperatureRange( ChromeMolyMinTemperature, 800), new[] { Tuple.Create( 510, true), Tuple.Create( 1015, true), Tuple.Create( 1525, true), Tuple.Create( 2540, true), Tuple.Create( 3705, true) });
-                    cma3.Add(new TemperatureRange( 801, 1000),                     new[] { Tuple.Create( 215, true), Tuple.Create(  430, true), Tuple.Create(  650, true), Tuple.Create( 1080, true), Tuple.Create( 1800, true) });
-                    return cma3;
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange( ChromeMolyMinTemperature, 800), new[] { Tuple.Create( 510, true), Tuple.Create( 1015, true), Tuple.Create( 1525, true), Tuple.Create( 2540, true), Tuple.Create( 3705, true) });
+                    limits.Add(new TemperatureRange( 801, 1000),                     new[] { Tuple.Create( 215, true), Tuple.Create(  430, true), Tuple.Create(  650, true), Tuple.Create( 1080, true), Tuple.Create( 1800, true) });
+                    return limits;
                 }
             }
             protected override Tuple<int, bool>[] ConventionalChromeMolyBackpressureLimits { get { return new[] { Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(740, true), Tuple.Create(740, true), Tuple.Create(740, true) }; } }
@@ -172,13 +172,13 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var austenitica3 = new NodeA3Values();
-                    austenitica3.Add(new TemperatureRange( -450,   -76), new[] { Tuple.Create( 275, true), Tuple.Create( 275, true), Tuple.Create( 720, true), Tuple.Create( 1440, true), Tuple.Create( 2160, true), Tuple.Create( 2450, true), Tuple.Create( 2600, true) });
-                    austenitica3.Add(new TemperatureRange(  -75,   100), new[] { Tuple.Create( 275, true), Tuple.Create( 275, true), Tuple.Create( 720, true), Tuple.Create( 1440, true), Tuple.Create( 2160, true), Tuple.Create( 3600, true), Tuple.Create( 3600, true) });
-                    austenitica3.Add(new TemperatureRange(  101,   450), new[] { Tuple.Create( 180, true), Tuple.Create( 180, true), Tuple.Create( 495, true), Tuple.Create(  975, true), Tuple.Create( 1485, true), Tuple.Create( 2480, true), Tuple.Create( 3600, true) });
-                    austenitica3.Add(new TemperatureRange(  451,   800), new[] { Tuple.Create(  80, true), Tuple.Create(  80, true), Tuple.Create( 420, true), Tuple.Create(  845, true), Tuple.Create( 1265, true), Tuple.Create( 2110, true), Tuple.Create( 3520, true) });
-                    austenitica3.Add(new TemperatureRange(  801,  1000), new[] { Tuple.Create(  20, true), Tuple.Create(  20, true), Tuple.Create( 350, true), Tuple.Create(  700, true), Tuple.Create( 1050, true), Tuple.Create( 1750, true), Tuple.Create( 2915, true) });
-                    return austenitica3;
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange( -450,   -76), new[] { Tuple.Create( 275, true), Tuple.Create( 275, true), Tuple.Create( 720, true), Tuple.Create( 1440, true), Tuple.Create( 2160, true), Tuple.Create( 2450, true), Tuple.Create( 2600, true) });
+                    limits.Add(new TemperatureRange(  -75,   100), new[] { Tuple.Create( 275, true), Tuple.Create( 275, true), Tuple.Create( 720, true), Tuple.Create( 1440, true), Tuple.Create( 2160, true), Tuple.Create( 3600, true), Tuple.Create( 3600, true) });
+                    limits.Add(new TemperatureRange(  101,   450), new[] { Tuple.Create( 180, true), Tuple.Create( 180, true), Tuple.Create( 495, true), Tuple.Create(  975, true), Tuple.Create( 1485, true), Tuple.Create( 2480, true), Tuple.Create( 3600, true) });
+                    limits.Add(new TemperatureRange(  451,   800), new[] { Tuple.Create(  80, true), Tuple.Create(  80, true), Tuple.Create( 420, true), Tuple.Create(  845, true), Tuple.Create( 1265, true), Tuple.Create( 2110, true), Tuple.Create( 3520, true) });
+                    limits.Add(new TemperatureRange(  801,  1000), new[] { Tuple.Create(  20, true), Tuple.Create(  20, true), Tuple.Create( 350, true), Tuple.Create(  700, true), Tuple.Create( 1050, true), Tuple.Create( 1750, true), Tuple.Create( 2915, true) });
+                    return limits;
                 }
             }
             protected override Tuple<int, bool>[] ConventionalAusteniticBackpressureLimits { get { return new[] { Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(600, true), Tuple.Create(600, true), Tuple.Create(720, true) }; } }
@@ -189,9 +189,9 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var anca3 = new NodeA3Values();
-                    anca3.Add(new TemperatureRange( -20, 600), new[] { Tuple.Create( 140, true), Tuple.Create( 140, true), Tuple.Create( 360, true), Tuple.Create( 720, true) });
-                    return anca3;
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange( -20, 600), new[] { Tuple.Create( 140, true), Tuple.Create( 140, true), Tuple.Create( 360, true), Tuple.Create( 720, true) });
+                    return limits;
                 }
             }
             protected override Tuple<int, bool>[] ConventionalNiCuBackpressureLimits { get { return new[] { Tuple.Create(140, true), Tuple.Create(140, true), Tuple.Create(140, true), Tuple.Create(140, true) }; } }
@@ -202,10 +202,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var ca3 = new NodeA3Values();
-                    ca3.Add(new TemperatureRange( -20, 100), new[] { Tuple.Create( 230, true), Tuple.Create( 230, true), Tuple.Create(  600, true), Tuple.Create( 1200, true), Tuple.Create( 1800, true), Tuple.Create( 3000, true), Tuple.Create( 5000, true) });
-                    ca3.Add(new TemperatureRange( 101, 300), new[] { Tuple.Create( 180, true), Tuple.Create( 180, true), Tuple.Create(  465, true), Tuple.Create(  930, true), Tuple.Create( 1395, true), Tuple.Create( 2330, true), Tuple.Create( 3880, true) });
-                    return ca3;
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange( -20, 100), new[] { Tuple.Create( 230, true), Tuple.Create( 230, true), Tuple.Create(  600, true), Tuple.Create( 1200, true), Tuple.Create( 1800, true), Tuple.Create( 3000, true), Tuple.Create( 5000, true) });
+                    limits.Add(new TemperatureRange( 101, 300), new[] { Tuple.Create( 180, true), Tuple.Create( 180, true), Tuple.Create(  465, true), Tuple.Create(  930, true), Tuple.Create( 1395, true), Tuple.Create( 2330, true), Tuple.Create( 3880, true) });
+                    return limits;
                 }
             }
             protected override Tuple<int, bool>[] ConventionalAlloy20BackpressureLimits { get { return new[] { Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(600, true), Tuple.Create(600, true), Tuple.Create(600, true) }; } }

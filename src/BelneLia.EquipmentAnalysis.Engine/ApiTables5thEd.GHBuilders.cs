@@ -203,7 +203,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var slCarbonSteelTriple = new[]
+                    var slCarbonSteelLimits = new[]
                     {
                         Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(740, true),
                         Tuple.Create(1480, true), Tuple.Create(2220, true), Tuple.Create(2750, true),
@@ -211,7 +211,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
                     var output = new NodeA3Values();
 
-                    output.Add(new TemperatureRange(-20, 100), slCarbonSteelTriple);
+                    output.Add(new TemperatureRange(-20, 100), slCarbonSteelLimits);
 
                     output.Add(
                         new TemperatureRange(101, 450),
@@ -276,20 +276,20 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 {
                     var output = new NodeA3Values();
 
-                    var slWithPoorImpactTriple = new[]
+                    var slWithPoorImpactLimits = new[]
                     {
                         Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(720, true), Tuple.Create(1440, true),
                         Tuple.Create(1485, true), Tuple.Create(1600, true),
                     };
 
-                    var slWithoutPoorImpactTriple = new[]
+                    var slWithoutPoorImpactLimits = new[]
                     {
                         Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(720, true), Tuple.Create(1440, true),
                         Tuple.Create(2160, true), Tuple.Create(2750, true),
                     };
 
-                    output.Add(new TemperatureRange(-450, -76), slWithPoorImpactTriple);
-                    output.Add(new TemperatureRange(-75, 100), slWithoutPoorImpactTriple);
+                    output.Add(new TemperatureRange(-450, -76), slWithPoorImpactLimits);
+                    output.Add(new TemperatureRange(-75, 100), slWithoutPoorImpactLimits);
 
                     output.Add(
                         new TemperatureRange(101, 450),

@@ -125,19 +125,19 @@ namespace BelneLia.EquipmentAnalysis.Engine
 						return PilotOperatedEncapsulated;
 					}
 					_updatedPilotOperated = true;
-					NodeA3 nodeA = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3;
-					NodeA4 nodeA2 = nodeA[new TemperatureRange(-20, 100)];
-					nodeA2[Po5S] = Tuple.Create(3650, true);
-					nodeA2[Po6S] = Tuple.Create(3650, true);
-					nodeA[new TemperatureRange(101, 500)][Po6S] = Tuple.Create(3650, true);
-					nodeA = PilotOperated[ApiValveMaterial.Austenitic].A3;
-					nodeA2 = nodeA[new TemperatureRange(-450, -21)];
-					nodeA2[Po5S] = Tuple.Create(3550, true);
-					nodeA2[Po6S] = Tuple.Create(3550, true);
-					nodeA2 = nodeA[new TemperatureRange(-20, 100)];
-					nodeA2[Po5S] = Tuple.Create(3550, true);
-					nodeA2[Po6S] = Tuple.Create(3550, true);
-					nodeA[new TemperatureRange(101, 500)][Po6S] = Tuple.Create(3550, true);
+					NodeA3 nodeA3 = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3;
+					NodeA4 nodeA4 = nodeA3[new TemperatureRange(-20, 100)];
+					nodeA4[Po5S] = Tuple.Create(3650, true);
+					nodeA4[Po6S] = Tuple.Create(3650, true);
+					nodeA3[new TemperatureRange(101, 500)][Po6S] = Tuple.Create(3650, true);
+					nodeA3 = PilotOperated[ApiValveMaterial.Austenitic].A3;
+					nodeA4 = nodeA3[new TemperatureRange(-450, -21)];
+					nodeA4[Po5S] = Tuple.Create(3550, true);
+					nodeA4[Po6S] = Tuple.Create(3550, true);
+					nodeA4 = nodeA3[new TemperatureRange(-20, 100)];
+					nodeA4[Po5S] = Tuple.Create(3550, true);
+					nodeA4[Po6S] = Tuple.Create(3550, true);
+					nodeA3[new TemperatureRange(101, 500)][Po6S] = Tuple.Create(3550, true);
 					return PilotOperatedEncapsulated;
 				}
 			}

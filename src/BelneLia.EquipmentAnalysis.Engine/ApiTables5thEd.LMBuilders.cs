@@ -211,18 +211,18 @@ namespace BelneLia.EquipmentAnalysis.Engine
                     _updatedPilotOperated = true;
 
                     // Update the 101 > 500 range on the CarbonSteel material
-                    var matA3 = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3;
-                    matA3[new TemperatureRange(101, 500)][Po5S] = c(2900);
+                    var carbonSteelA3 = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3;
+                    carbonSteelA3[new TemperatureRange(101, 500)][Po5S] = c(2900);
 
                     // Update the -20 > 100 range for the two pressure-device rows in the CarbonSteel and Austenitic tables
-                    var csA4 = matA3[new TemperatureRange(-20, 100)];
-                    csA4[Po3S] = c(1240);
-                    csA4[Po5S] = c(2900);
-                    var amTable = PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3;
-                    var amA4Gt = amTable[new TemperatureRange(-20, 100)];
-                    var amA4Lt = amTable[new TemperatureRange(-450, -21)];
-                    amA4Gt[Po3S] = amA4Lt[Po3S] = c(1200);
-                    amA4Gt[Po5S] = amA4Lt[Po5S] = c(2825);
+                    var carbonSteelA4 = carbonSteelA3[new TemperatureRange(-20, 100)];
+                    carbonSteelA4[Po3S] = c(1240);
+                    carbonSteelA4[Po5S] = c(2900);
+                    var austeniticA3 = PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3;
+                    var austeniticA4 = austeniticA3[new TemperatureRange(-20, 100)];
+                    var austeniticLowA4 = austeniticA3[new TemperatureRange(-450, -21)];
+                    austeniticA4[Po3S] = austeniticLowA4[Po3S] = c(1200);
+                    austeniticA4[Po5S] = austeniticLowA4[Po5S] = c(2825);
 
                     return PilotOperatedEncapsulated;
                 }

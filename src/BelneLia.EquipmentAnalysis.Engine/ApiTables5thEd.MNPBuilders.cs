@@ -57,14 +57,14 @@ namespace BelneLia.EquipmentAnalysis.Engine
 			{
 				get
 				{
-					NodeA3Values tuple = new NodeA3Values();
-					tuple.Add(new TemperatureRange(-20, 100), 
+					NodeA3Values limits = new NodeA3Values();
+					limits.Add(new TemperatureRange(-20, 100), 
 						Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(740, true), Tuple.Create(1000, true), Tuple.Create(0, true));
-					tuple.Add(new TemperatureRange(101, 450),
+					limits.Add(new TemperatureRange(101, 450),
 						Tuple.Create(185, true), Tuple.Create(285, true), Tuple.Create(615, true), Tuple.Create(1000, true), Tuple.Create(0, true));
-					tuple.Add(new TemperatureRange(451, 800), 
+					limits.Add(new TemperatureRange(451, 800), 
 						Tuple.Create(80, true), Tuple.Create(285, true), Tuple.Create(410, true), Tuple.Create(825, true), Tuple.Create(1000, true));
-					return tuple;
+					return limits;
 				}
 			}
 
@@ -98,12 +98,12 @@ namespace BelneLia.EquipmentAnalysis.Engine
 			{
 				get
 				{
-					NodeA3Values tuple = new NodeA3Values();
-					tuple.Add(new TemperatureRange(ChromeMolyMinTemperature, 800), 
+					NodeA3Values limits = new NodeA3Values();
+					limits.Add(new TemperatureRange(ChromeMolyMinTemperature, 800), 
 						Tuple.Create(510, true), Tuple.Create(1000, true), Tuple.Create(1000, true));
-					tuple.Add(new TemperatureRange(801, 1000), 
+					limits.Add(new TemperatureRange(801, 1000), 
 						Tuple.Create(215, true), Tuple.Create(430, true), Tuple.Create(650, true));
-					return tuple;
+					return limits;
 				}
 			}
 
@@ -130,18 +130,18 @@ namespace BelneLia.EquipmentAnalysis.Engine
 			{
 				get
 				{
-					NodeA3Values tuple = new NodeA3Values();
-					tuple.Add(new TemperatureRange(-450, -76), 
+					NodeA3Values limits = new NodeA3Values();
+					limits.Add(new TemperatureRange(-450, -76), 
 						Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(450, true), Tuple.Create(500, true));
-					tuple.Add(new TemperatureRange(-75, 100), 
+					limits.Add(new TemperatureRange(-75, 100), 
 						Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(720, true), Tuple.Create(1000, true));
-					tuple.Add(new TemperatureRange(101, 450), 
+					limits.Add(new TemperatureRange(101, 450), 
 						Tuple.Create(180, true), Tuple.Create(180, true), Tuple.Create(495, true), Tuple.Create(975, true));
-					tuple.Add(new TemperatureRange(451, 800), 
+					limits.Add(new TemperatureRange(451, 800), 
 						Tuple.Create(80, true), Tuple.Create(80, true), Tuple.Create(420, true), Tuple.Create(845, true));
-					tuple.Add(new TemperatureRange(801, 1000), 
+					limits.Add(new TemperatureRange(801, 1000), 
 						Tuple.Create(20, true), Tuple.Create(20, true), Tuple.Create(350, true), Tuple.Create(700, true));
-					return tuple;
+					return limits;
 				}
 			}
 
@@ -174,10 +174,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
 			{
 				get
 				{
-					NodeA3Values tuple = new NodeA3Values();
-					tuple.Add(new TemperatureRange(-20, 600), 
+					NodeA3Values limits = new NodeA3Values();
+					limits.Add(new TemperatureRange(-20, 600), 
 						Tuple.Create(140, true), Tuple.Create(140, true), Tuple.Create(360, true), Tuple.Create(720, true));
-					return tuple;
+					return limits;
 				}
 			}
 
@@ -211,12 +211,12 @@ namespace BelneLia.EquipmentAnalysis.Engine
 			{
 				get
 				{
-					NodeA3Values tuple = new NodeA3Values();
-					tuple.Add(new TemperatureRange(-20, 100), 
+					NodeA3Values limits = new NodeA3Values();
+					limits.Add(new TemperatureRange(-20, 100), 
 						Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(600, true), Tuple.Create(1000, true), Tuple.Create(1000, true));
-					tuple.Add(new TemperatureRange(101, 300), 
+					limits.Add(new TemperatureRange(101, 300), 
 						Tuple.Create(180, true), Tuple.Create(180, true), Tuple.Create(465, true), Tuple.Create(930, true), Tuple.Create(1000, true));
-					return tuple;
+					return limits;
 				}
 			}
 
@@ -300,14 +300,14 @@ namespace BelneLia.EquipmentAnalysis.Engine
 			{
 				get
 				{
-					NodeA3Values tuple = new NodeA3Values();
-					tuple.Add(new TemperatureRange(-20, 100), 
+					NodeA3Values limits = new NodeA3Values();
+					limits.Add(new TemperatureRange(-20, 100), 
 						Tuple.Create(285, true), Tuple.Create(285, true), Tuple.Create(525, true), Tuple.Create(1000, true), Tuple.Create(0, true));
-					tuple.Add(new TemperatureRange(101, 450), 
+					limits.Add(new TemperatureRange(101, 450), 
 						Tuple.Create(185, true), Tuple.Create(285, true), Tuple.Create(525, true), Tuple.Create(1000, true), Tuple.Create(0, true));
-					tuple.Add(new TemperatureRange(451, 800), 
+					limits.Add(new TemperatureRange(451, 800), 
 						Tuple.Create(80, true), Tuple.Create(285, true), Tuple.Create(410, true), Tuple.Create(825, true), Tuple.Create(1000, true));
-					return tuple;
+					return limits;
 				}
 			}
 
@@ -341,12 +341,12 @@ namespace BelneLia.EquipmentAnalysis.Engine
 			{
 				get
 				{
-					NodeA3Values tuple = new NodeA3Values();
-					tuple.Add(new TemperatureRange(ChromeMolyMinTemperature, 800),
+					NodeA3Values limits = new NodeA3Values();
+					limits.Add(new TemperatureRange(ChromeMolyMinTemperature, 800),
 						Tuple.Create(510, true), Tuple.Create(1000, true), Tuple.Create(1000, true));
-					tuple.Add(new TemperatureRange(801, 1000),
+					limits.Add(new TemperatureRange(801, 1000),
 						Tuple.Create(215, true), Tuple.Create(430, true), Tuple.Create(650, true));
-					return tuple;
+					return limits;
 				}
 			}
 
@@ -373,18 +373,18 @@ namespace BelneLia.EquipmentAnalysis.Engine
 			{
 				get
 				{
-					NodeA3Values tuple = new NodeA3Values();
-					tuple.Add(new TemperatureRange(-450, -76), 
+					NodeA3Values limits = new NodeA3Values();
+					limits.Add(new TemperatureRange(-450, -76), 
 						Tuple.Create(175, true), Tuple.Create(175, true), Tuple.Create(300, true), Tuple.Create(480, true));
-					tuple.Add(new TemperatureRange(-75, 100), 
+					limits.Add(new TemperatureRange(-75, 100), 
 						Tuple.Create(275, true), Tuple.Create(275, true), Tuple.Create(525, true), Tuple.Create(1000, true));
-					tuple.Add(new TemperatureRange(101, 450), 
+					limits.Add(new TemperatureRange(101, 450), 
 						Tuple.Create(180, true), Tuple.Create(180, true), Tuple.Create(495, true), Tuple.Create(975, true));
-					tuple.Add(new TemperatureRange(451, 800), 
+					limits.Add(new TemperatureRange(451, 800), 
 						Tuple.Create(80, true), Tuple.Create(80, true), Tuple.Create(420, true), Tuple.Create(845, true));
-					tuple.Add(new TemperatureRange(801, 1000), 
+					limits.Add(new TemperatureRange(801, 1000), 
 						Tuple.Create(20, true), Tuple.Create(20, true), Tuple.Create(350, true), Tuple.Create(700, true));
-					return tuple;
+					return limits;
 				}
 			}
 
@@ -417,10 +417,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
 			{
 				get
 				{
-					NodeA3Values tuple = new NodeA3Values();
-					tuple.Add(new TemperatureRange(-20, 600), 
+					NodeA3Values limits = new NodeA3Values();
+					limits.Add(new TemperatureRange(-20, 600), 
 						Tuple.Create(140, true), Tuple.Create(140, true), Tuple.Create(360, true), Tuple.Create(720, true));
-					return tuple;
+					return limits;
 				}
 			}
 
@@ -454,12 +454,12 @@ namespace BelneLia.EquipmentAnalysis.Engine
 			{
 				get
 				{
-					NodeA3Values tuple = new NodeA3Values();
-					tuple.Add(new TemperatureRange(-20, 100), 
+					NodeA3Values limits = new NodeA3Values();
+					limits.Add(new TemperatureRange(-20, 100), 
 						Tuple.Create(230, true), Tuple.Create(230, true), Tuple.Create(525, true), Tuple.Create(1000, true), Tuple.Create(1000, true));
-					tuple.Add(new TemperatureRange(101, 300), 
+					limits.Add(new TemperatureRange(101, 300), 
 						Tuple.Create(180, true), Tuple.Create(180, true), Tuple.Create(465, true), Tuple.Create(930, true), Tuple.Create(1000, true));
-					return tuple;
+					return limits;
 				}
 			}
 

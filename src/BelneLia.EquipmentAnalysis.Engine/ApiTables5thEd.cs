@@ -194,9 +194,9 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var lowTempLimit = new NodeA3Values();
+                    var limits = new NodeA3Values();
 
-                    lowTempLimit.Add(new TemperatureRange(-20, 100),
+                    limits.Add(new TemperatureRange(-20, 100),
                         new[]
                         {
                             Tuple.Create(285, true), // CS Class 150 LW0 (2.1.2a)
@@ -209,7 +209,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                         }
                     );
 
-                    lowTempLimit.Add(new TemperatureRange(101, 450),
+                    limits.Add(new TemperatureRange(101, 450),
                         new[]
                         {
                             Tuple.Create(185, true), // CS Class 150
@@ -222,7 +222,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                         }
                     );
 
-                    lowTempLimit.Add(new TemperatureRange(451, 800),
+                    limits.Add(new TemperatureRange(451, 800),
                         new[]
                         {
                             Tuple.Create(80, true), // CS Class 150 
@@ -235,7 +235,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                         }
                     );
 
-                    return lowTempLimit;
+                    return limits;
                 }
             }
 
@@ -270,9 +270,9 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var lowTemp = new NodeA3Values();
+                    var limits = new NodeA3Values();
 
-                    lowTemp.Add(new TemperatureRange(ChromeMolyMinTemperature, 800),
+                    limits.Add(new TemperatureRange(ChromeMolyMinTemperature, 800),
                         new[]
                         {
                             Tuple.Create(510, true), // Class 300 
@@ -283,7 +283,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                         }
                     );
 
-                    lowTemp.Add(new TemperatureRange(801, 1000),
+                    limits.Add(new TemperatureRange(801, 1000),
                         new[]
                         {   
                             Tuple.Create(215, true), // Class 300 
@@ -294,7 +294,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                         }
                     );
 
-                    return lowTemp;
+                    return limits;
                 }
             }
 
@@ -327,9 +327,9 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var lowTemp = new NodeA3Values();
+                    var limits = new NodeA3Values();
 
-                    lowTemp.Add(new TemperatureRange(-450, -76),
+                    limits.Add(new TemperatureRange(-450, -76),
                         new[]
                         {
                             Tuple.Create(275, true), // Class 150 LW0 (2.1.2a)
@@ -342,7 +342,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                         }
                     );
 
-                    lowTemp.Add(new TemperatureRange(-75, 100),
+                    limits.Add(new TemperatureRange(-75, 100),
                         new[]
                         {
                             Tuple.Create(275, true), // Class 150 LW0 (2.1.2a)
@@ -355,7 +355,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                         }
                     );
 
-                    lowTemp.Add(new TemperatureRange(101, 450),
+                    limits.Add(new TemperatureRange(101, 450),
                        new[]
                        {
                             Tuple.Create(180, true), // Class 150 
@@ -368,7 +368,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                        }
                    );
 
-                    lowTemp.Add(new TemperatureRange(451, 800),
+                    limits.Add(new TemperatureRange(451, 800),
                        new[]
                        {
                             Tuple.Create(80, true), // Class 150 
@@ -381,7 +381,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                        }
                    );
 
-                    lowTemp.Add(new TemperatureRange(801, 1000),
+                    limits.Add(new TemperatureRange(801, 1000),
                        new[]
                        {
                             Tuple.Create(20, true), // Class 150 
@@ -394,7 +394,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                        }
                    );
 
-                    return lowTemp;
+                    return limits;
                 }
             }
 
@@ -429,9 +429,9 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var lowTemp = new NodeA3Values();
+                    var limits = new NodeA3Values();
 
-                    lowTemp.Add(new TemperatureRange(-20, 600),
+                    limits.Add(new TemperatureRange(-20, 600),
                         new[]
                         {
                             Tuple.Create(140, true), // Class 150 LW0 (2.1.2a)
@@ -441,7 +441,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                         }
                     );
 
-                    return lowTemp;
+                    return limits;
                 }
             }
 
@@ -473,9 +473,9 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    var lowTemp = new NodeA3Values();
+                    var limits = new NodeA3Values();
 
-                    lowTemp.Add(new TemperatureRange(-20, 100),
+                    limits.Add(new TemperatureRange(-20, 100),
                         new[]
                         {   
                             Tuple.Create(230, true),  // Class 150 LW0 (2.1.2a) 
@@ -488,7 +488,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                         }
                     );
 
-                    lowTemp.Add(new TemperatureRange(101, 300),
+                    limits.Add(new TemperatureRange(101, 300),
                         new[]
                         {   
                             Tuple.Create(180, true), // Class 150 
@@ -501,7 +501,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                         }
                     );
 
-                    return lowTemp;
+                    return limits;
                 }
             }
 

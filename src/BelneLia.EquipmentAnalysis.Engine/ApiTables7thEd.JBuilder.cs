@@ -119,17 +119,17 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
                     _updatedPilotOperated = true;
 
-                    var a31 = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3;
-                    a31[new TemperatureRange(-20, 100)][Po6S] = Tuple.Create(4620, false);
-                    a31[new TemperatureRange(101, 500)][Po6S] = Tuple.Create(4620, false);
+                    var carbonSteelA3 = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3;
+                    carbonSteelA3[new TemperatureRange(-20, 100)][Po6S] = Tuple.Create(4620, false);
+                    carbonSteelA3[new TemperatureRange(101, 500)][Po6S] = Tuple.Create(4620, false);
 
-                    var a32 = PilotOperated[ApiValveMaterial.Austenitic].A3;
-                    a32[new TemperatureRange(-450, -21)][Po6S] = Tuple.Create(4495, false);
-                    a32[new TemperatureRange(-20, 100)][Po6S] = Tuple.Create(4495, false);
+                    var austeniticA3 = PilotOperated[ApiValveMaterial.Austenitic].A3;
+                    austeniticA3[new TemperatureRange(-450, -21)][Po6S] = Tuple.Create(4495, false);
+                    austeniticA3[new TemperatureRange(-20, 100)][Po6S] = Tuple.Create(4495, false);
 
-                    var a33 = PilotOperated[ApiValveMaterial.Alloy20].A3;
-                    a33[new TemperatureRange(-20, 100)][Po6S] = Tuple.Create(3750, false);
-                    a33[new TemperatureRange(101, 300)][Po6S] = Tuple.Create(3750, false);
+                    var alloy20A3 = PilotOperated[ApiValveMaterial.Alloy20].A3;
+                    alloy20A3[new TemperatureRange(-20, 100)][Po6S] = Tuple.Create(3750, false);
+                    alloy20A3[new TemperatureRange(101, 300)][Po6S] = Tuple.Create(3750, false);
 
                     return PilotOperatedEncapsulated;
                 }

@@ -127,25 +127,24 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
                     _updatedPilotOperated = true;
                     
-                    var c35 = new TemperatureRange(-450, -21);
-                    const ApiValveMaterial carbonSteel = ApiValveMaterial.Austenitic;
-                    var d5 = PilotOperatedEncapsulated[carbonSteel].A3[c35];
-                    d5[Po3S] = Tuple.Create(1375, false);
-                    d5[Po5S] = Tuple.Create(3530, false);
+                    var lowRange = new TemperatureRange(-450, -21);
+                    var austeniticLowA4 = PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[lowRange];
+                    austeniticLowA4[Po3S] = Tuple.Create(1375, false);
+                    austeniticLowA4[Po5S] = Tuple.Create(3530, false);
 
-                    var c35To100 = new TemperatureRange(-20, 100);
-                    var t17 = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[c35To100];
-                    t17[Po3S] = Tuple.Create(1425, false);
-                    t17[Po5S] = Tuple.Create(3630, false);
+                    var ambientRange = new TemperatureRange(-20, 100);
+                    var carbonSteelA4 = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[ambientRange];
+                    carbonSteelA4[Po3S] = Tuple.Create(1425, false);
+                    carbonSteelA4[Po5S] = Tuple.Create(3630, false);
                     
-                    var ad35 = PilotOperatedEncapsulated[carbonSteel].A3[c35To100];
-                    ad35[Po3S] = Tuple.Create(1375, false);
-                    ad35[Po5S] = Tuple.Create(3530, false);
-                    var an35 = PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].A3[c35To100];
-                    an35[Po3S] = Tuple.Create(1150, false);
-                    var ax34 = PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[c35To100];
-                    ax34[Po3S] = Tuple.Create(1150, false);
-                    ax34[Po5S] = Tuple.Create(2940, false);
+                    var austeniticA4 = PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[ambientRange];
+                    austeniticA4[Po3S] = Tuple.Create(1375, false);
+                    austeniticA4[Po5S] = Tuple.Create(3530, false);
+                    var niCuA4 = PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].A3[ambientRange];
+                    niCuA4[Po3S] = Tuple.Create(1150, false);
+                    var alloy20A4 = PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[ambientRange];
+                    alloy20A4[Po3S] = Tuple.Create(1150, false);
+                    alloy20A4[Po5S] = Tuple.Create(2940, false);
 
                     return PilotOperatedEncapsulated;
                 }

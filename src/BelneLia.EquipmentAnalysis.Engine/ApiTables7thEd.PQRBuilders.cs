@@ -54,23 +54,23 @@ namespace BelneLia.EquipmentAnalysis.Engine
                     _updatedPilotOperated = true;
 
                     // Add discrepant ratings for -450 temperature range
-                    NodeA4 dic = PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[new TemperatureRange(-450, -21)];
-                    dic[Po3S] = Tuple.Create(1375, false);
-                    dic[Po5S] = Tuple.Create(3520, false);
+                    NodeA4 austeniticLowA4 = PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[new TemperatureRange(-450, -21)];
+                    austeniticLowA4[Po3S] = Tuple.Create(1375, false);
+                    austeniticLowA4[Po5S] = Tuple.Create(3520, false);
 
                     // Add/revise discrepant ratings for -20 temperature range
                     var r = new TemperatureRange(-20, 100);
-                    NodeA4 shiftingValues = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[r];
-                    shiftingValues[Po3S] = Tuple.Create(1425, false);
-                    shiftingValues[Po5S] = Tuple.Create(3630, false);
+                    NodeA4 nodeA4 = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[r];
+                    nodeA4[Po3S] = Tuple.Create(1425, false);
+                    nodeA4[Po5S] = Tuple.Create(3630, false);
 
-                    shiftingValues = PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[r];
-                    shiftingValues[Po3S] = Tuple.Create(1375, false);
-                    shiftingValues[Po5S] = Tuple.Create(3520, false);
+                    nodeA4 = PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[r];
+                    nodeA4[Po3S] = Tuple.Create(1375, false);
+                    nodeA4[Po5S] = Tuple.Create(3520, false);
 
-                    shiftingValues = PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[r];
-                    shiftingValues[Po3S] = Tuple.Create(1150, false);
-                    shiftingValues[Po5S] = Tuple.Create(2940, false);
+                    nodeA4 = PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[r];
+                    nodeA4[Po3S] = Tuple.Create(1150, false);
+                    nodeA4[Po5S] = Tuple.Create(2940, false);
 
                     PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].Remove(Po3B);
                     PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].A3[r][Po3S] = Tuple.Create(1150, false);
@@ -112,11 +112,11 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     // 7th Edition table 7.2 trimmed by CI
-                    var n = new NodeA3Values();
-                    n.Add(new TemperatureRange(-20, 450), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
-                    n.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(-20, 450), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
+                    limits.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
 
-                    return n;
+                    return limits;
                 }
             }
 
@@ -140,11 +140,11 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     // 7th Edition table 7.3 trimmed by CI
-                    var n = new NodeA3Values();
-                    n.Add(new TemperatureRange(ChromeMolyMinTemperature, 800), Tuple.Create(165, false), Tuple.Create(600, false));
-                    n.Add(new TemperatureRange(801, 1000), Tuple.Create(165, false), Tuple.Create(430, true));
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(ChromeMolyMinTemperature, 800), Tuple.Create(165, false), Tuple.Create(600, false));
+                    limits.Add(new TemperatureRange(801, 1000), Tuple.Create(165, false), Tuple.Create(430, true));
 
-                    return n;
+                    return limits;
                 }
             }
 
@@ -167,13 +167,13 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     // 7th Edition table 7.6 trimmed by CI
-                    var n = new NodeA3Values();
-                    n.Add(new TemperatureRange(-450, -76), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(250, false), Tuple.Create(300, false));
-                    n.Add(new TemperatureRange(-75, 450), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
-                    n.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
-                    n.Add(new TemperatureRange(801, 1000), Tuple.Create(20, true), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(-450, -76), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(250, false), Tuple.Create(300, false));
+                    limits.Add(new TemperatureRange(-75, 450), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
+                    limits.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
+                    limits.Add(new TemperatureRange(801, 1000), Tuple.Create(20, true), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
 
-                    return n;
+                    return limits;
                 }
             }
 
@@ -197,12 +197,12 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     // 7th Edition table 7.7 trimmed by CI
-                    var n = new NodeA3Values();
-                    n.Add(new TemperatureRange(-20, 450), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
-                    n.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
-                    n.Add(new TemperatureRange(801, 900), Tuple.Create(50, true), Tuple.Create(140, false), Tuple.Create(275, true), Tuple.Create(550, true));
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(-20, 450), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
+                    limits.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
+                    limits.Add(new TemperatureRange(801, 900), Tuple.Create(50, true), Tuple.Create(140, false), Tuple.Create(275, true), Tuple.Create(550, true));
 
-                    return n;
+                    return limits;
                 }
             }
 
@@ -227,10 +227,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     // 7th Edition table 7.8 trimmed by CI
-                    var n = new NodeA3Values();
-                    n.Add(new TemperatureRange(-20, 300), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(-20, 300), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
 
-                    return n;
+                    return limits;
                 }
             }
 
@@ -323,11 +323,11 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     // 7th Edition table 7.2 trimmed by CI
-                    var n = new NodeA3Values();
-                    n.Add(new TemperatureRange(-20, 450), Tuple.Create(100, false), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
-                    n.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(-20, 450), Tuple.Create(100, false), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
+                    limits.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
 
-                    return n;
+                    return limits;
                 }
             }
 
@@ -351,10 +351,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     // 7th Edition table 7.3 trimmed by CI
-                    var n = new NodeA3Values();
-                    n.Add(new TemperatureRange(ChromeMolyMinTemperature, 1000), Tuple.Create(100, false), Tuple.Create(300, false));
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(ChromeMolyMinTemperature, 1000), Tuple.Create(100, false), Tuple.Create(300, false));
 
-                    return n;
+                    return limits;
                 }
             }
 
@@ -377,13 +377,13 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     // 7th Edition table 7.6 trimmed by CI
-                    var n = new NodeA3Values();
-                    n.Add(new TemperatureRange(-450, -76), Tuple.Create(55, false), Tuple.Create(55, false), Tuple.Create(150, false), Tuple.Create(200, false));
-                    n.Add(new TemperatureRange(-75, 450), Tuple.Create(100, false), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
-                    n.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
-                    n.Add(new TemperatureRange(801, 1000), Tuple.Create(20, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(-450, -76), Tuple.Create(55, false), Tuple.Create(55, false), Tuple.Create(150, false), Tuple.Create(200, false));
+                    limits.Add(new TemperatureRange(-75, 450), Tuple.Create(100, false), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
+                    limits.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
+                    limits.Add(new TemperatureRange(801, 1000), Tuple.Create(20, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
 
-                    return n;
+                    return limits;
                 }
             }
 
@@ -399,12 +399,12 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     // 7th Edition table 7.7 trimmed by CI
-                    var n = new NodeA3Values();
-                    n.Add(new TemperatureRange(-20, 450), Tuple.Create(100, false), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
-                    n.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
-                    n.Add(new TemperatureRange(801, 900), Tuple.Create(50, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(-20, 450), Tuple.Create(100, false), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
+                    limits.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
+                    limits.Add(new TemperatureRange(801, 900), Tuple.Create(50, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
 
-                    return n;
+                    return limits;
                 }
             }
 
@@ -420,10 +420,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 get
                 {
                     // 7th Edition table 7.8 trimmed by CI
-                    var n = new NodeA3Values();
-                    n.Add(new TemperatureRange(-20, 300), Tuple.Create(100, false), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
+                    var limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(-20, 300), Tuple.Create(100, false), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
 
-                    return n;
+                    return limits;
                 }
             }
 

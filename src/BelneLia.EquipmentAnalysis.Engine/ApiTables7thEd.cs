@@ -153,30 +153,30 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
         static ApiTables7thEd()
         {
-            NodeA3Values _ = new NodeA3Values();
-            _.Add(new TemperatureRange(-20, 100), Tuple.Create(285, false), Tuple.Create(740, false), Tuple.Create(1480, false), Tuple.Create(2220, false), Tuple.Create(3705, false), Tuple.Create(6170, false));
-            _.Add(new TemperatureRange(101, 500), Tuple.Create(170, false), Tuple.Create(605, false), Tuple.Create(1205, false), Tuple.Create(1810, false), Tuple.Create(3015, false), Tuple.Create(5025, false));
-            _Carbon4Values = _;
+            NodeA3Values limits = new NodeA3Values();
+            limits.Add(new TemperatureRange(-20, 100), Tuple.Create(285, false), Tuple.Create(740, false), Tuple.Create(1480, false), Tuple.Create(2220, false), Tuple.Create(3705, false), Tuple.Create(6170, false));
+            limits.Add(new TemperatureRange(101, 500), Tuple.Create(170, false), Tuple.Create(605, false), Tuple.Create(1205, false), Tuple.Create(1810, false), Tuple.Create(3015, false), Tuple.Create(5025, false));
+            _Carbon4Values = limits;
 
             _CarbonB3Values = new[] { 285, 740, 1480 };
             _AusteniticB3Values = new[] { 275, 720, 1440 };
             _NonSteelB3Values = new[] { 230, 600, 1200 };
 
-            _ = new NodeA3Values();
-            _.Add(new TemperatureRange(-450, -21), Tuple.Create(275, false), Tuple.Create(720, false), Tuple.Create(1440, false), Tuple.Create(2160, false), Tuple.Create(3600, false), Tuple.Create(6000, false));
-            _.Add(new TemperatureRange(-20, 100), Tuple.Create(275, false), Tuple.Create(720, false), Tuple.Create(1440, false), Tuple.Create(2160, false), Tuple.Create(3600, false), Tuple.Create(6000, false));
-            _.Add(new TemperatureRange(101, 500), Tuple.Create(170, false), Tuple.Create(480, false), Tuple.Create(955, false), Tuple.Create(1435, false), Tuple.Create(2390, false), Tuple.Create(3980, false));
-            _Austenitic4Values = _;
+            limits = new NodeA3Values();
+            limits.Add(new TemperatureRange(-450, -21), Tuple.Create(275, false), Tuple.Create(720, false), Tuple.Create(1440, false), Tuple.Create(2160, false), Tuple.Create(3600, false), Tuple.Create(6000, false));
+            limits.Add(new TemperatureRange(-20, 100), Tuple.Create(275, false), Tuple.Create(720, false), Tuple.Create(1440, false), Tuple.Create(2160, false), Tuple.Create(3600, false), Tuple.Create(6000, false));
+            limits.Add(new TemperatureRange(101, 500), Tuple.Create(170, false), Tuple.Create(480, false), Tuple.Create(955, false), Tuple.Create(1435, false), Tuple.Create(2390, false), Tuple.Create(3980, false));
+            _Austenitic4Values = limits;
 
-            _ = new NodeA3Values();
-            _.Add(new TemperatureRange(-20, 100), Tuple.Create(230, false), Tuple.Create(600, false), Tuple.Create(1200, false), Tuple.Create(1800, false));
-            _.Add(new TemperatureRange(101, 500), Tuple.Create(170, false), Tuple.Create(475, false), Tuple.Create(945, false), Tuple.Create(1420, false));
-            _NiCu4Values = _;
+            limits = new NodeA3Values();
+            limits.Add(new TemperatureRange(-20, 100), Tuple.Create(230, false), Tuple.Create(600, false), Tuple.Create(1200, false), Tuple.Create(1800, false));
+            limits.Add(new TemperatureRange(101, 500), Tuple.Create(170, false), Tuple.Create(475, false), Tuple.Create(945, false), Tuple.Create(1420, false));
+            _NiCu4Values = limits;
 
-            _ = new NodeA3Values();
-            _.Add(new TemperatureRange(-20, 100), Tuple.Create(230, false), Tuple.Create(600, false), Tuple.Create(1200, false), Tuple.Create(1800, false), Tuple.Create(3000, false), Tuple.Create(5000, false));
-            _.Add(new TemperatureRange(101, 300), Tuple.Create(180, false), Tuple.Create(465, false), Tuple.Create(930, false), Tuple.Create(1395, false), Tuple.Create(2330, false), Tuple.Create(3880, false));
-            _Alloy204Values = _;
+            limits = new NodeA3Values();
+            limits.Add(new TemperatureRange(-20, 100), Tuple.Create(230, false), Tuple.Create(600, false), Tuple.Create(1200, false), Tuple.Create(1800, false), Tuple.Create(3000, false), Tuple.Create(5000, false));
+            limits.Add(new TemperatureRange(101, 300), Tuple.Create(180, false), Tuple.Create(465, false), Tuple.Create(930, false), Tuple.Create(1395, false), Tuple.Create(2330, false), Tuple.Create(3880, false));
+            _Alloy204Values = limits;
         }
         #endregion
 
@@ -200,11 +200,11 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    NodeA3Values _ = new NodeA3Values();
-                    _.Add(new TemperatureRange(-20, 100), Tuple.Create(285, true), Tuple.Create(285, false), Tuple.Create(740, true), Tuple.Create(1480, true), Tuple.Create(2220, true), Tuple.Create(3705, true), Tuple.Create(6000, false));
-                    _.Add(new TemperatureRange(101, 450), Tuple.Create(185, true), Tuple.Create(285, false), Tuple.Create(620, true), Tuple.Create(1235, true), Tuple.Create(1855, true), Tuple.Create(3090, true), Tuple.Create(5150, true));
-                    _.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(285, false), Tuple.Create(410, true), Tuple.Create(825, true), Tuple.Create(1235, true), Tuple.Create(2055, true), Tuple.Create(3430, true));
-                    return _;
+                    NodeA3Values limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(-20, 100), Tuple.Create(285, true), Tuple.Create(285, false), Tuple.Create(740, true), Tuple.Create(1480, true), Tuple.Create(2220, true), Tuple.Create(3705, true), Tuple.Create(6000, false));
+                    limits.Add(new TemperatureRange(101, 450), Tuple.Create(185, true), Tuple.Create(285, false), Tuple.Create(620, true), Tuple.Create(1235, true), Tuple.Create(1855, true), Tuple.Create(3090, true), Tuple.Create(5150, true));
+                    limits.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(285, false), Tuple.Create(410, true), Tuple.Create(825, true), Tuple.Create(1235, true), Tuple.Create(2055, true), Tuple.Create(3430, true));
+                    return limits;
                 }
             }
 
@@ -227,10 +227,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    NodeA3Values _ = new NodeA3Values();
-                    _.Add(new TemperatureRange(ChromeMolyMinTemperature, 800), Tuple.Create(510, true), Tuple.Create(1015, true), Tuple.Create(1525, true), Tuple.Create(2540, true), Tuple.Create(4230, true));
-                    _.Add(new TemperatureRange(801, 1000), Tuple.Create(215, true), Tuple.Create(430, true), Tuple.Create(650, true), Tuple.Create(1080, true), Tuple.Create(1800, true));
-                    return _;
+                    NodeA3Values limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(ChromeMolyMinTemperature, 800), Tuple.Create(510, true), Tuple.Create(1015, true), Tuple.Create(1525, true), Tuple.Create(2540, true), Tuple.Create(4230, true));
+                    limits.Add(new TemperatureRange(801, 1000), Tuple.Create(215, true), Tuple.Create(430, true), Tuple.Create(650, true), Tuple.Create(1080, true), Tuple.Create(1800, true));
+                    return limits;
                 }
             }
 
@@ -256,13 +256,13 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    NodeA3Values _ = new NodeA3Values();
-                    _.Add(new TemperatureRange(-450, -76), Tuple.Create(275, true), Tuple.Create(275, false), Tuple.Create(720, true), Tuple.Create(1440, true), Tuple.Create(2160, true), Tuple.Create(3600, true), Tuple.Create(4000, false));
-                    _.Add(new TemperatureRange(-75, 100), Tuple.Create(275, true), Tuple.Create(275, false), Tuple.Create(720, true), Tuple.Create(1440, true), Tuple.Create(2160, true), Tuple.Create(3600, true), Tuple.Create(6000, true));
-                    _.Add(new TemperatureRange(101, 450), Tuple.Create(180, true), Tuple.Create(275, false), Tuple.Create(495, true), Tuple.Create(990, true), Tuple.Create(1485, true), Tuple.Create(2480, true), Tuple.Create(4130, true));
-                    _.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(275, false), Tuple.Create(420, true), Tuple.Create(845, true), Tuple.Create(1265, true), Tuple.Create(2110, true), Tuple.Create(3520, true));
-                    _.Add(new TemperatureRange(801, 1000), Tuple.Create(20, true), Tuple.Create(275, false), Tuple.Create(365, true), Tuple.Create(725, true), Tuple.Create(1090, true), Tuple.Create(1820, true), Tuple.Create(3030, true));
-                    return _;
+                    NodeA3Values limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(-450, -76), Tuple.Create(275, true), Tuple.Create(275, false), Tuple.Create(720, true), Tuple.Create(1440, true), Tuple.Create(2160, true), Tuple.Create(3600, true), Tuple.Create(4000, false));
+                    limits.Add(new TemperatureRange(-75, 100), Tuple.Create(275, true), Tuple.Create(275, false), Tuple.Create(720, true), Tuple.Create(1440, true), Tuple.Create(2160, true), Tuple.Create(3600, true), Tuple.Create(6000, true));
+                    limits.Add(new TemperatureRange(101, 450), Tuple.Create(180, true), Tuple.Create(275, false), Tuple.Create(495, true), Tuple.Create(990, true), Tuple.Create(1485, true), Tuple.Create(2480, true), Tuple.Create(4130, true));
+                    limits.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(275, false), Tuple.Create(420, true), Tuple.Create(845, true), Tuple.Create(1265, true), Tuple.Create(2110, true), Tuple.Create(3520, true));
+                    limits.Add(new TemperatureRange(801, 1000), Tuple.Create(20, true), Tuple.Create(275, false), Tuple.Create(365, true), Tuple.Create(725, true), Tuple.Create(1090, true), Tuple.Create(1820, true), Tuple.Create(3030, true));
+                    return limits;
                 }
             }
 
@@ -289,12 +289,12 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    NodeA3Values _ = new NodeA3Values();
-                    _.Add(new TemperatureRange(-20, 100), Tuple.Create(230, true), Tuple.Create(230, false), Tuple.Create(600, true), Tuple.Create(1200, true), Tuple.Create(1800, true));
-                    _.Add(new TemperatureRange(101, 450), Tuple.Create(175, true), Tuple.Create(230, false), Tuple.Create(475, true), Tuple.Create(945, true), Tuple.Create(1420, true));
-                    _.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(230, false), Tuple.Create(460, true), Tuple.Create(915, true), Tuple.Create(1375, true));
-                    _.Add(new TemperatureRange(801, 900), Tuple.Create(50, true), Tuple.Create(230, false), Tuple.Create(275, true), Tuple.Create(550, true), Tuple.Create(825, true));
-                    return _;
+                    NodeA3Values limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(-20, 100), Tuple.Create(230, true), Tuple.Create(230, false), Tuple.Create(600, true), Tuple.Create(1200, true), Tuple.Create(1800, true));
+                    limits.Add(new TemperatureRange(101, 450), Tuple.Create(175, true), Tuple.Create(230, false), Tuple.Create(475, true), Tuple.Create(945, true), Tuple.Create(1420, true));
+                    limits.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(230, false), Tuple.Create(460, true), Tuple.Create(915, true), Tuple.Create(1375, true));
+                    limits.Add(new TemperatureRange(801, 900), Tuple.Create(50, true), Tuple.Create(230, false), Tuple.Create(275, true), Tuple.Create(550, true), Tuple.Create(825, true));
+                    return limits;
                 }
             }
 
@@ -321,10 +321,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    NodeA3Values _ = new NodeA3Values();
-                    _.Add(new TemperatureRange(-20, 100), Tuple.Create(230, true), Tuple.Create(230, false), Tuple.Create(600, true), Tuple.Create(1200, true), Tuple.Create(1800, true), Tuple.Create(3000, true), Tuple.Create(5000, true));
-                    _.Add(new TemperatureRange(101, 300), Tuple.Create(180, true), Tuple.Create(180, false), Tuple.Create(465, true), Tuple.Create(930, true), Tuple.Create(1395, true), Tuple.Create(2330, true), Tuple.Create(3880, true));
-                    return _;
+                    NodeA3Values limits = new NodeA3Values();
+                    limits.Add(new TemperatureRange(-20, 100), Tuple.Create(230, true), Tuple.Create(230, false), Tuple.Create(600, true), Tuple.Create(1200, true), Tuple.Create(1800, true), Tuple.Create(3000, true), Tuple.Create(5000, true));
+                    limits.Add(new TemperatureRange(101, 300), Tuple.Create(180, true), Tuple.Create(180, false), Tuple.Create(465, true), Tuple.Create(930, true), Tuple.Create(1395, true), Tuple.Create(2330, true), Tuple.Create(3880, true));
+                    return limits;
                 }
             }
 
