@@ -94,28 +94,28 @@ namespace BelneLia.EquipmentAnalysis.Engine
                         ApiValveMaterial.CarbonSteel,
                         Node3Builder.Create(
                             _vafs,
-                            ExtractValues(parent.GetCarbon4Values(), _setIndices, false),
+                            ExtractValues(parent.GetCarbonA4Values(), _setIndices, false),
                             _ConvertIntArray(ExtractValues(parent.GetCarbonB3Values(), _backIndices, false)))
                     },
                     {
                         ApiValveMaterial.Austenitic,
                         Node3Builder.Create(
                             _vafs,
-                            ExtractValues(parent.GetAustenitic4Values(), _setIndices, false),
+                            ExtractValues(parent.GetAusteniticA4Values(), _setIndices, false),
                             _ConvertIntArray(ExtractValues(parent.GetAusteniticB3Values(), _backIndices, false)))
                     },
                     {
                         ApiValveMaterial.NickelCopper,
                         Node3Builder.Create(
                             _GetNiCuVafList(),
-                            ExtractValues(parent.GetNiCu4Values(), _setIndices, true),
+                            ExtractValues(parent.GetNiCuA4Values(), _setIndices, true),
                             _ConvertIntArray(ExtractValues(parent.GetNonSteelB3Values(), _backIndices, true)))
                     },
                     {
                         ApiValveMaterial.Alloy20,
                         Node3Builder.Create(
                             _vafs,
-                            ExtractValues(parent.GetAlloy204Values(), _setIndices, false),
+                            ExtractValues(parent.GetAlloy20A4Values(), _setIndices, false),
                             _ConvertIntArray(ExtractValues(parent.GetNonSteelB3Values(), _backIndices, false)))
                     },
                 };
@@ -714,7 +714,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
         /// <summary>
         /// Extract the set pressure values for Carbon steel valves for various relieving temperatures.
         /// </summary>
-        internal abstract NodeA3Values GetCarbon4Values();
+        internal abstract NodeA3Values GetCarbonA4Values();
 
         /// <summary>
         /// Extract the back pressure values for Carbon steel valves.
@@ -728,11 +728,11 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
         internal abstract Int32[] GetNonSteelB3Values();
 
-        internal abstract NodeA3Values GetAustenitic4Values();
+        internal abstract NodeA3Values GetAusteniticA4Values();
 
-        internal abstract NodeA3Values GetNiCu4Values();
+        internal abstract NodeA3Values GetNiCuA4Values();
 
-        internal abstract NodeA3Values GetAlloy204Values();
+        internal abstract NodeA3Values GetAlloy20A4Values();
 
         internal abstract Node1Builder GetDBuilder();
 

@@ -53,24 +53,24 @@ namespace BelneLia.EquipmentAnalysis.Engine
         internal override Node1Builder GetRBuilder() { return _R; }
         internal override Node1Builder GetTBuilder() { return _T; }
 
-        private static readonly NodeA3Values _Carbon4Values;
-        internal override NodeA3Values GetCarbon4Values() { return _Carbon4Values; }
+        private static readonly NodeA3Values _CarbonA4Values;
+        internal override NodeA3Values GetCarbonA4Values() { return _CarbonA4Values; }
         private static readonly int[] _CarbonB3Values;
         internal override int[] GetCarbonB3Values() { return _CarbonB3Values; }
         private static readonly int[] _NonCarbonB3Values;
         internal override int[] GetAusteniticB3Values() { return _NonCarbonB3Values; }
         internal override int[] GetNonSteelB3Values() { return _NonCarbonB3Values; }
-        private static readonly NodeA3Values _Austenitic4Values;
-        internal override NodeA3Values GetAustenitic4Values() { return _Austenitic4Values; }
-        private static readonly NodeA3Values _NiCu4Values;
-        internal override NodeA3Values GetNiCu4Values() { return _NiCu4Values; }
-        private static readonly NodeA3Values _Alloy204Values;
-        internal override NodeA3Values GetAlloy204Values() { return _Alloy204Values; }
+        private static readonly NodeA3Values _AusteniticA4Values;
+        internal override NodeA3Values GetAusteniticA4Values() { return _AusteniticA4Values; }
+        private static readonly NodeA3Values _NiCuA4Values;
+        internal override NodeA3Values GetNiCuA4Values() { return _NiCuA4Values; }
+        private static readonly NodeA3Values _Alloy20A4Values;
+        internal override NodeA3Values GetAlloy20A4Values() { return _Alloy20A4Values; }
 
         static ApiTables5thEd()
         {
-            var carbon4Values = new NodeA3Values();
-            carbon4Values.Add(new TemperatureRange(-20, 100),
+            var carbonA4Values = new NodeA3Values();
+            carbonA4Values.Add(new TemperatureRange(-20, 100),
                 new[]
                 {
                     Tuple.Create(285, false), // CS Class 150 
@@ -82,7 +82,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 }
             );
 
-            carbon4Values.Add(new TemperatureRange(101, 500),
+            carbonA4Values.Add(new TemperatureRange(101, 500),
                 new[]
                 {
                     Tuple.Create(170, false), // CS Class 150 
@@ -94,14 +94,14 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 }
             );
 
-            _Carbon4Values = carbon4Values;
+            _CarbonA4Values = carbonA4Values;
 
             _CarbonB3Values = new[] { 285, 740, 1480 };
 
             _NonCarbonB3Values = new[] { 275, 720, 1440 };
 
-            var austenitic4Values = new NodeA3Values();
-            austenitic4Values.Add(new TemperatureRange(-450, -21),
+            var austeniticA4Values = new NodeA3Values();
+            austeniticA4Values.Add(new TemperatureRange(-450, -21),
                 new[]
                 {
                     Tuple.Create(275, false), // SS Class 150 
@@ -113,7 +113,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 }
             );
 
-            austenitic4Values.Add(new TemperatureRange(-20, 100),
+            austeniticA4Values.Add(new TemperatureRange(-20, 100),
                 new[]
                 {
                     Tuple.Create(275, false), // SS Class 150 
@@ -125,7 +125,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 }
             );
 
-            austenitic4Values.Add(new TemperatureRange(101, 500),
+            austeniticA4Values.Add(new TemperatureRange(101, 500),
                 new[]
                 {
                     Tuple.Create(170, false), // SS Class 150 
@@ -137,10 +137,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 }
             );
 
-            _Austenitic4Values = austenitic4Values;
+            _AusteniticA4Values = austeniticA4Values;
 
-            var niCu4Values = new NodeA3Values();
-            niCu4Values.Add(new TemperatureRange(-20, 500),
+            var niCuA4Values = new NodeA3Values();
+            niCuA4Values.Add(new TemperatureRange(-20, 500),
                 new[]
                 {
                     Tuple.Create(140, false), // NiCu Class 150 
@@ -152,10 +152,10 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 }
             );
 
-            _NiCu4Values = niCu4Values;
+            _NiCuA4Values = niCuA4Values;
 
-            var alloy204Values = new NodeA3Values();
-            alloy204Values.Add(new TemperatureRange(-20, 100),
+            var alloy20A4Values = new NodeA3Values();
+            alloy20A4Values.Add(new TemperatureRange(-20, 100),
                 new[]
                 {
                     Tuple.Create(230, false), // Alloy 20 Class 150 
@@ -166,7 +166,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                     Tuple.Create(5000, false)  // Alloy 20 Class 2500 
                 }
             );
-            alloy204Values.Add(new TemperatureRange(101, 300),
+            alloy20A4Values.Add(new TemperatureRange(101, 300),
                 new[]
                 {
                     Tuple.Create(180, false), // Alloy 20 Class 150 
@@ -178,7 +178,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 }
             );
 
-            _Alloy204Values = alloy204Values;
+            _Alloy20A4Values = alloy20A4Values;
         }
 
         internal class DBuilder : Node1Builder

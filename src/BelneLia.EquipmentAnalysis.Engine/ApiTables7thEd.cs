@@ -108,17 +108,17 @@ namespace BelneLia.EquipmentAnalysis.Engine
         }
 
         #region NodeA.3
-        private static readonly NodeA3Values _Carbon4Values;
+        private static readonly NodeA3Values _CarbonA4Values;
         private static readonly int[] _CarbonB3Values;
         private static readonly int[] _AusteniticB3Values;
         private static readonly int[] _NonSteelB3Values;
-        private static readonly NodeA3Values _Austenitic4Values;
-        private static readonly NodeA3Values _NiCu4Values;
-        private static readonly NodeA3Values _Alloy204Values;
+        private static readonly NodeA3Values _AusteniticA4Values;
+        private static readonly NodeA3Values _NiCuA4Values;
+        private static readonly NodeA3Values _Alloy20A4Values;
 
-        internal override NodeA3Values GetCarbon4Values()
+        internal override NodeA3Values GetCarbonA4Values()
         {
-            return _Carbon4Values;
+            return _CarbonA4Values;
         }
 
         internal override int[] GetCarbonB3Values()
@@ -136,19 +136,19 @@ namespace BelneLia.EquipmentAnalysis.Engine
             return _NonSteelB3Values;
         }
 
-        internal override NodeA3Values GetAustenitic4Values()
+        internal override NodeA3Values GetAusteniticA4Values()
         {
-            return _Austenitic4Values;
+            return _AusteniticA4Values;
         }
 
-        internal override NodeA3Values GetNiCu4Values()
+        internal override NodeA3Values GetNiCuA4Values()
         {
-            return _NiCu4Values;
+            return _NiCuA4Values;
         }
 
-        internal override NodeA3Values GetAlloy204Values()
+        internal override NodeA3Values GetAlloy20A4Values()
         {
-            return _Alloy204Values;
+            return _Alloy20A4Values;
         }
 
         static ApiTables7thEd()
@@ -156,7 +156,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             NodeA3Values limits = new NodeA3Values();
             limits.Add(new TemperatureRange(-20, 100), Tuple.Create(285, false), Tuple.Create(740, false), Tuple.Create(1480, false), Tuple.Create(2220, false), Tuple.Create(3705, false), Tuple.Create(6170, false));
             limits.Add(new TemperatureRange(101, 500), Tuple.Create(170, false), Tuple.Create(605, false), Tuple.Create(1205, false), Tuple.Create(1810, false), Tuple.Create(3015, false), Tuple.Create(5025, false));
-            _Carbon4Values = limits;
+            _CarbonA4Values = limits;
 
             _CarbonB3Values = new[] { 285, 740, 1480 };
             _AusteniticB3Values = new[] { 275, 720, 1440 };
@@ -166,17 +166,17 @@ namespace BelneLia.EquipmentAnalysis.Engine
             limits.Add(new TemperatureRange(-450, -21), Tuple.Create(275, false), Tuple.Create(720, false), Tuple.Create(1440, false), Tuple.Create(2160, false), Tuple.Create(3600, false), Tuple.Create(6000, false));
             limits.Add(new TemperatureRange(-20, 100), Tuple.Create(275, false), Tuple.Create(720, false), Tuple.Create(1440, false), Tuple.Create(2160, false), Tuple.Create(3600, false), Tuple.Create(6000, false));
             limits.Add(new TemperatureRange(101, 500), Tuple.Create(170, false), Tuple.Create(480, false), Tuple.Create(955, false), Tuple.Create(1435, false), Tuple.Create(2390, false), Tuple.Create(3980, false));
-            _Austenitic4Values = limits;
+            _AusteniticA4Values = limits;
 
             limits = new NodeA3Values();
             limits.Add(new TemperatureRange(-20, 100), Tuple.Create(230, false), Tuple.Create(600, false), Tuple.Create(1200, false), Tuple.Create(1800, false));
             limits.Add(new TemperatureRange(101, 500), Tuple.Create(170, false), Tuple.Create(475, false), Tuple.Create(945, false), Tuple.Create(1420, false));
-            _NiCu4Values = limits;
+            _NiCuA4Values = limits;
 
             limits = new NodeA3Values();
             limits.Add(new TemperatureRange(-20, 100), Tuple.Create(230, false), Tuple.Create(600, false), Tuple.Create(1200, false), Tuple.Create(1800, false), Tuple.Create(3000, false), Tuple.Create(5000, false));
             limits.Add(new TemperatureRange(101, 300), Tuple.Create(180, false), Tuple.Create(465, false), Tuple.Create(930, false), Tuple.Create(1395, false), Tuple.Create(2330, false), Tuple.Create(3880, false));
-            _Alloy204Values = limits;
+            _Alloy20A4Values = limits;
         }
         #endregion
 
