@@ -350,7 +350,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             protected override int[] BellowsNiCuBackpressureLimits => new[] { 140, 140, 140, 140 };
 
-            protected override ValveAndFlange[] SlAlloy20Vafs => new[] { Sl1, Sl2, Sl2hw, Sl4, Sl5, Sl6 };
+            protected override ValveAndFlange[] SlAlloy20Vafs => new[] { Sl1, Sl2, Sl2Hw, Sl4, Sl5, Sl6 };
 
             protected override NodeA3Values SlAlloy20SetPressureLimits
             {

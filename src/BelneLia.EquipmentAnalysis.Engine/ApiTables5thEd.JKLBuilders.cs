@@ -200,7 +200,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 outletCenterToFace: null,
                 isLightWeight: null
             );
-            internal static readonly ValveAndFlange Sl2lw = new ValveAndFlange(
+            internal static readonly ValveAndFlange Sl2Lw = new ValveAndFlange(
                 other: Sl1,
                 inletSize: null,
                 outletSize: null,
@@ -278,7 +278,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 {
                     return new ValveAndFlange[]
                     {
-                        Sl1, Sl2lw, Sl2, Sl3, Sl4, Sl5
+                        Sl1, Sl2Lw, Sl2, Sl3, Sl4, Sl5
                     };
                 }
             }
@@ -523,7 +523,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 {
                     return new ValveAndFlange[]
                     {
-                        Sl1, Sl2lw, Sl2, Sl3
+                        Sl1, Sl2Lw, Sl2, Sl3
                     };
                 }
             }

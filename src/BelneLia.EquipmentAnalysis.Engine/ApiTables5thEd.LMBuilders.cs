@@ -235,7 +235,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             protected override ValveAndFlange[] SlCarbonSteelVafs => new[]
             {
-                Sl1, Sl2lw, Sl2, Sl3, Sl4
+                Sl1, Sl2Lw, Sl2, Sl3, Sl4
             };
 
             protected override NodeA3Values SlCarbonSteelSetPressureLimits => new NodeA3Values
@@ -293,7 +293,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             protected override ValveAndFlange[] SlAusteniticVafs => new[]
             {
-                Sl1, Sl2lw, Sl2, Sl3
+                Sl1, Sl2Lw, Sl2, Sl3
             };
 
             protected override NodeA3Values SlAusteniticSetPressureLimits => new NodeA3Values

@@ -16,7 +16,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 				(RationalNumber)4, (RationalNumber)6, 150, 150, (RationalNumber)7,
 				RationalNumber.MixedNumber(7, 1, 4), false);
 			internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, inletFlange: 300);
-			internal static readonly ValveAndFlange Sl2lw = new ValveAndFlange(Sl1, inletFlange: 300, isLightWeight: true);
+			internal static readonly ValveAndFlange Sl2Lw = new ValveAndFlange(Sl1, inletFlange: 300, isLightWeight: true);
 			internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, inletFlange: 600, outletCenterToFace: (RationalNumber)8);
 			internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(Sl3, inletFlange: 900, inletCenterToFace: RationalNumber.MixedNumber(7, 3, 4), outletCenterToFace: RationalNumber.MixedNumber(8, 3, 4));
 			internal static readonly ValveAndFlange Po1 = new ValveAndFlange(Sl1, inletCenterToFace: RationalNumber.MixedNumber(7, 3, 4), outletCenterToFace: RationalNumber.MixedNumber(8, 1, 4));
@@ -50,7 +50,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
 			protected override ValveAndFlange[] SlCarbonSteelVafs
 			{
-				get { return new[] { Sl1, Sl2lw, Sl2, Sl3, Sl4 }; }
+				get { return new[] { Sl1, Sl2Lw, Sl2, Sl3, Sl4 }; }
 			}
 
 			protected override NodeA3Values SlCarbonSteelSetPressureLimits
@@ -123,7 +123,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
 			protected override ValveAndFlange[] SlAusteniticVafs
 			{
-				get { return new[] { Sl1, Sl2lw, Sl2, Sl3 }; }
+				get { return new[] { Sl1, Sl2Lw, Sl2, Sl3 }; }
 			}
 
 			protected override NodeA3Values SlAusteniticSetPressureLimits
@@ -258,7 +258,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 				(RationalNumber)4, (RationalNumber)6, 150, 150, RationalNumber.MixedNumber(7, 3, 4), 
 				RationalNumber.MixedNumber(8, 1, 4), false);
 			internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, inletFlange: 300);
-			internal static readonly ValveAndFlange Sl2lw = new ValveAndFlange(Sl1, inletFlange: 300, isLightWeight: true);
+			internal static readonly ValveAndFlange Sl2Lw = new ValveAndFlange(Sl1, inletFlange: 300, isLightWeight: true);
 			internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, inletFlange: 600, outletCenterToFace: RationalNumber.MixedNumber(8, 3, 4));
 			internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(Sl3, inletFlange: 900);
 			internal static readonly ValveAndFlange Po1 = Sl1;

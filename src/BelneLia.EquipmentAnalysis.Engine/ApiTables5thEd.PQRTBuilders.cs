@@ -11,10 +11,10 @@ public partial class ApiTables5thEd : ApiTables
 	{
 		internal static readonly ValveAndFlange Sl1 = new ValveAndFlange((RationalNumber)6, (RationalNumber)8, 150, 150, RationalNumber.MixedNumber(9, 7, 16), RationalNumber.MixedNumber(9, 1, 2));
 		internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, null, null, 300);
-		internal static readonly ValveAndFlange Sl2lw = new ValveAndFlange(Sl1, null, null, 300, null, null, null, true);
+		internal static readonly ValveAndFlange Sl2Lw = new ValveAndFlange(Sl1, null, null, 300, null, null, null, true);
 		internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, null, null, 600);
 
-		protected override ValveAndFlange[] SlCarbonSteelVafs => new ValveAndFlange[] { Sl1, Sl2lw, Sl2, Sl3 };
+		protected override ValveAndFlange[] SlCarbonSteelVafs => new ValveAndFlange[] { Sl1, Sl2Lw, Sl2, Sl3 };
 
 		protected override NodeA3Values SlCarbonSteelSetPressureLimits
 		{
@@ -262,7 +262,7 @@ public partial class ApiTables5thEd : ApiTables
 	{
 		private bool _updatedPilotOperated;
 
-		protected override ValveAndFlange[] SlCarbonSteelVafs => new ValveAndFlange[] { Sl1, Sl2lw, Sl2, Sl3 };
+		protected override ValveAndFlange[] SlCarbonSteelVafs => new ValveAndFlange[] { Sl1, Sl2Lw, Sl2, Sl3 };
 	}
 	#endregion
 	#region "P Series"

@@ -63,7 +63,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             protected override int[] BellowsChromeMolyBackpressureLimits => new[] { 60, 100 };
 
             /// <inheritdoc/>
-            protected override ValveAndFlange[] SlAusteniticVafs => new[] { Sl1, Sl2lw, Sl2 };
+            protected override ValveAndFlange[] SlAusteniticVafs => new[] { Sl1, Sl2Lw, Sl2 };
 
             /// <inheritdoc/>
             protected override NodeA3Values SlAusteniticSetPressureLimits
@@ -171,7 +171,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, inletFlange: 300);
 
-            internal static readonly ValveAndFlange Sl2lw =
+            internal static readonly ValveAndFlange Sl2Lw =
                 new ValveAndFlange(Sl1, inletFlange: 300, isLightWeight: true);
 
             internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, inletFlange: 600);

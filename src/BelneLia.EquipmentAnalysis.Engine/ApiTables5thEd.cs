@@ -187,7 +187,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             protected override ValveAndFlange[] SlCarbonSteelVafs
             {
-                get { return new[] { Sl1, Sl2lw, Sl2, Sl3, Sl4, Sl5, Sl6 }; }
+                get { return new[] { Sl1, Sl2Lw, Sl2, Sl3, Sl4, Sl5, Sl6 }; }
             }
 
             protected override NodeA3Values SlCarbonSteelSetPressureLimits
@@ -320,7 +320,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             protected override ValveAndFlange[] SlAusteniticVafs
             {
-                get { return new[] { Sl1, Sl2lw, Sl2, Sl3, Sl4, Sl5, Sl6 }; }
+                get { return new[] { Sl1, Sl2Lw, Sl2, Sl3, Sl4, Sl5, Sl6 }; }
             }
 
             protected override NodeA3Values SlAusteniticSetPressureLimits
@@ -422,7 +422,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             protected override ValveAndFlange[] SlNiCuVafs
             {
-                get { return new[] { Sl1, Sl2lw, Sl2, Sl3 }; }
+                get { return new[] { Sl1, Sl2Lw, Sl2, Sl3 }; }
             }
 
             protected override NodeA3Values SlNiCuSetPressureLimits
@@ -466,7 +466,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             protected override ValveAndFlange[] SlAlloy20Vafs
             {
-                get { return new[] { Sl1, Sl2lw, Sl2, Sl3, Sl4, Sl5, Sl6 }; }
+                get { return new[] { Sl1, Sl2Lw, Sl2, Sl3, Sl4, Sl5, Sl6 }; }
             }
 
             protected override NodeA3Values SlAlloy20SetPressureLimits
@@ -546,7 +546,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 null, // GasketComplexWidth
                 null // IsLapJoint
                 );
-            internal static readonly ValveAndFlange Sl2lw = new ValveAndFlange(
+            internal static readonly ValveAndFlange Sl2Lw = new ValveAndFlange(
                 Sl2, // Node 3
                 null, // RF diameter
                 null, // RF increment step
