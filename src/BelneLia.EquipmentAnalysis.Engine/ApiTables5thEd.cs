@@ -530,184 +530,184 @@ namespace BelneLia.EquipmentAnalysis.Engine
             internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
                 1,
                 2,
-                150, // Class
-                150, // LbsPerSqIn
-                RationalNumber.MixedNumber(4, 1, 8), // GasketComplexWidth
-                RationalNumber.MixedNumber(4, 1, 2), // GasketContactWidth
-                false // IsLapJoint
+                150, // inletFlange
+                150, // outletFlange
+                RationalNumber.MixedNumber(4, 1, 8), // inletCenterToFace
+                RationalNumber.MixedNumber(4, 1, 2), // outletCenterToFace
+                false // isLightWeight
                 );
             internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(
-                Sl1, // Node 3
-                null, // RF diameter
-                null, // RF increment step
-                300, // Class
-                null, // LbsPerSqIn
-                null, // GasketContactDiameter
-                null, // GasketComplexWidth
-                null // IsLapJoint
+                Sl1, // other
+                null, // inletSize
+                null, // outletSize
+                300, // inletFlange
+                null, // outletFlange
+                null, // inletCenterToFace
+                null, // outletCenterToFace
+                null // isLightWeight
                 );
             internal static readonly ValveAndFlange Sl2Lw = new ValveAndFlange(
-                Sl2, // Node 3
-                null, // RF diameter
-                null, // RF increment step
-                null, // Class
-                null, // LbsPerSqIn
-                null, // GasketContactDiameter
-                null, // GasketComplexWidth
-                true// IsLapJoint
+                Sl2, // other
+                null, // inletSize
+                null, // outletSize
+                null, // inletFlange
+                null, // outletFlange
+                null, // inletCenterToFace
+                null, // outletCenterToFace
+                true // isLightWeight
                 );
             internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(
-                Sl2, // Node 3
-                null, // RF diameter
-                null, // RF increment step
-                600, // Class
-                null, // LbsPerSqIn
-                null, // GasketContactDiameter
-                null, // GasketComplexWidth
-                null // IsLapJoint
+                Sl2, // other
+                null, // inletSize
+                null, // outletSize
+                600, // inletFlange
+                null, // outletFlange
+                null, // inletCenterToFace
+                null, // outletCenterToFace
+                null // isLightWeight
                 );
             internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(
-                Sl3, // Node 3
-                RationalNumber.MixedNumber(1, 1, 2), // RF diameter
-                null, // RF increment step
-                900, // Class
-                300, // LbsPerSqIn
-                null, // GasketContactDiameter
-                RationalNumber.MixedNumber(5, 1, 2), // GasketComplexWidth
-                null // IsLapJoint
+                Sl3, // other
+                RationalNumber.MixedNumber(1, 1, 2), // inletSize
+                null, // outletSize
+                900, // inletFlange
+                300, // outletFlange
+                null, // inletCenterToFace
+                RationalNumber.MixedNumber(5, 1, 2), // outletCenterToFace
+                null // isLightWeight
                 );
             internal static readonly ValveAndFlange Sl5 = new ValveAndFlange(
-                Sl4, // Node 3
-                null, // RF diameter
-                null, // RF increment step
-                1500, // Class
-                null, // LbsPerSqIn
-                null, // GasketContactDiameter
-                null, // GasketComplexWidth
-                null // IsLapJoint
+                Sl4, // other
+                null, // inletSize
+                null, // outletSize
+                1500, // inletFlange
+                null, // outletFlange
+                null, // inletCenterToFace
+                null, // outletCenterToFace
+                null // isLightWeight
                 );
             internal static readonly ValveAndFlange Sl6 = new ValveAndFlange(
-                Sl5, // Node 3
-                null, // RF diameter
-                3, // RF increment step
-                2500, // Class
-                null, // LbsPerSqIn
-                RationalNumber.MixedNumber(5, 1, 2), // GasketContactDiameter
-                7, // GasketComplexWidth
-                null // IsLapJoint
+                Sl5, // other
+                null, // inletSize
+                3, // outletSize
+                2500, // inletFlange
+                null, // outletFlange
+                RationalNumber.MixedNumber(5, 1, 2), // inletCenterToFace
+                7, // outletCenterToFace
+                null // isLightWeight
                 );
 
             internal static readonly ValveAndFlange Po1S = Sl1;
             internal static readonly ValveAndFlange Po2S = new ValveAndFlange(
-                Po1S, // Node 3
-                null, // RF diameter
-                null, // RF increment step
-                300, // Class
-                null, // LbsPerSqIn
-                RationalNumber.MixedNumber(4, 3, 8), // GasketContactDiameter
-                null, // GasketComplexWidth
-                null // IsLapJoint
+                Po1S, // other
+                null, // inletSize
+                null, // outletSize
+                300, // inletFlange
+                null, // outletFlange
+                RationalNumber.MixedNumber(4, 3, 8), // inletCenterToFace
+                null, // outletCenterToFace
+                null // isLightWeight
                 );
             internal static readonly ValveAndFlange Po3S = new ValveAndFlange(
-                Po2S, // Node 3
-                null, // RF diameter
-                null, // RF increment step
-                600, // Class
-                null, // LbsPerSqIn
-                null, // GasketContactDiameter
-                null, // GasketComplexWidth
-                null // IsLapJoint
+                Po2S, // other
+                null, // inletSize
+                null, // outletSize
+                600, // inletFlange
+                null, // outletFlange
+                null, // inletCenterToFace
+                null, // outletCenterToFace
+                null // isLightWeight
                 );
             internal static readonly ValveAndFlange Po4S = new ValveAndFlange(
-                Po3S, // Node 3
-                null, // RF diameter
-                null, // RF increment step
-                900, // Class
-                300, // LbsPerSqIn
-                RationalNumber.MixedNumber(4, 15, 16), // GasketContactDiameter
-                RationalNumber.MixedNumber(4, 3, 4), // GasketComplexWidth
-                null // IsLapJoint
+                Po3S, // other
+                null, // inletSize
+                null, // outletSize
+                900, // inletFlange
+                300, // outletFlange
+                RationalNumber.MixedNumber(4, 15, 16), // inletCenterToFace
+                RationalNumber.MixedNumber(4, 3, 4), // outletCenterToFace
+                null // isLightWeight
                 );
             internal static readonly ValveAndFlange Po5S = new ValveAndFlange(
-                Po4S, // Node 3
-                null, // RF diameter
-                null, // RF increment step
-                1500, // Class
-                null, // LbsPerSqIn
-                null, // GasketContactDiameter
-                null, // GasketComplexWidth
-                null // IsLapJoint
+                Po4S, // other
+                null, // inletSize
+                null, // outletSize
+                1500, // inletFlange
+                null, // outletFlange
+                null, // inletCenterToFace
+                null, // outletCenterToFace
+                null // isLightWeight
                 );
             internal static readonly ValveAndFlange Po6S = new ValveAndFlange(
-                Po5S, // Node 3
-                null, // RF diameter
-                null, // RF increment step
-                2500, // Class
-                null, // LbsPerSqIn
-                null, // GasketContactDiameter
-                null, // GasketComplexWidth
-                null // IsLapJoint
+                Po5S, // other
+                null, // inletSize
+                null, // outletSize
+                2500, // inletFlange
+                null, // outletFlange
+                null, // inletCenterToFace
+                null, // outletCenterToFace
+                null // isLightWeight
                 );
 
             internal static readonly ValveAndFlange Po1B = new ValveAndFlange(
-                Po1S, // Node 3
-                RationalNumber.MixedNumber(1, 1, 2), // RF diameter
-                null, // RF increment step
-                null, // Class
-                null, // LbsPerSqIn
-                RationalNumber.MixedNumber(4, 7, 8), // GasketContactDiameter
-                RationalNumber.MixedNumber(4, 3, 4), // GasketComplexWidth
-                null // IsLapJoint
+                Po1S, // other
+                RationalNumber.MixedNumber(1, 1, 2), // inletSize
+                null, // outletSize
+                null, // inletFlange
+                null, // outletFlange
+                RationalNumber.MixedNumber(4, 7, 8), // inletCenterToFace
+                RationalNumber.MixedNumber(4, 3, 4), // outletCenterToFace
+                null // isLightWeight
                 );
             internal static readonly ValveAndFlange Po2B = new ValveAndFlange(
-                Po1B, // Node 3
-                null, // RF diameter
-                null, // RF increment step
-                300, // Class
-                null, // LbsPerSqIn
-                null, // GasketContactDiameter
-                null, // GasketComplexWidth
-                null // IsLapJoint
+                Po1B, // other
+                null, // inletSize
+                null, // outletSize
+                300, // inletFlange
+                null, // outletFlange
+                null, // inletCenterToFace
+                null, // outletCenterToFace
+                null // isLightWeight
                 );
             internal static readonly ValveAndFlange Po3B = new ValveAndFlange(
-                Po2B, // Node 3
-                null, // RF diameter
-                null, // RF increment step
-                600, // Class
-                null, // LbsPerSqIn
-                null, // GasketContactDiameter
-                null, // GasketComplexWidth
-                null // IsLapJoint
+                Po2B, // other
+                null, // inletSize
+                null, // outletSize
+                600, // inletFlange
+                null, // outletFlange
+                null, // inletCenterToFace
+                null, // outletCenterToFace
+                null // isLightWeight
                 );
             internal static readonly ValveAndFlange Po4B = new ValveAndFlange(
-                Po3B, // Node 3
-                null, // RF diameter
-                null, // RF increment step
-                900, // Class
-                300, // LbsPerSqIn
-                RationalNumber.MixedNumber(5, 7, 8), // GasketContactDiameter
-                RationalNumber.MixedNumber(5, 1, 2), // GasketComplexWidth
-                null // IsLapJoint
+                Po3B, // other
+                null, // inletSize
+                null, // outletSize
+                900, // inletFlange
+                300, // outletFlange
+                RationalNumber.MixedNumber(5, 7, 8), // inletCenterToFace
+                RationalNumber.MixedNumber(5, 1, 2), // outletCenterToFace
+                null // isLightWeight
                 );
             internal static readonly ValveAndFlange Po5B = new ValveAndFlange(
-                Po4B, // Node 3
-                null, // RF diameter
-                null, // RF increment step
-                1500, // Class
-                null, // LbsPerSqIn
-                null, // GasketContactDiameter
-                null, // GasketComplexWidth
-                null // IsLapJoint
+                Po4B, // other
+                null, // inletSize
+                null, // outletSize
+                1500, // inletFlange
+                null, // outletFlange
+                null, // inletCenterToFace
+                null, // outletCenterToFace
+                null // isLightWeight
                 );
             internal static readonly ValveAndFlange Po6B = new ValveAndFlange(
-                Po5B, // Node 3
-                null, // RF diameter
-                null, // RF increment step
-                2500, // Class
-                null, // LbsPerSqIn
-                null, // GasketContactDiameter
-                null, // GasketComplexWidth
-                null // IsLapJoint
+                Po5B, // other
+                null, // inletSize
+                null, // outletSize
+                2500, // inletFlange
+                null, // outletFlange
+                null, // inletCenterToFace
+                null, // outletCenterToFace
+                null // isLightWeight
                 );
 
             internal override ValveAndFlange[] PoValveAndFlanges

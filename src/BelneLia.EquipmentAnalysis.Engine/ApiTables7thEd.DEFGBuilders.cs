@@ -13,13 +13,13 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             internal static readonly ValveAndFlange
                     Sl1 = new ValveAndFlange(
-                                new RationalNumber(1),                                      // Effective Nozzle Diameter
-                                new RationalNumber(2),                                      // OrificeLetterLimit
+                                new RationalNumber(1),                                      // inletSize
+                                new RationalNumber(2),                                      // outletSize
                                 isLightWeight: false,
                                 inletFlange: 150,
                                 outletFlange: 150,
-                                inletCenterToFace: RationalNumber.MixedNumber(4, 1, 8),      // Flange Bore
-                                outletCenterToFace: RationalNumber.MixedNumber(4, 1, 2)),    // Flange Bore
+                                inletCenterToFace: RationalNumber.MixedNumber(4, 1, 8),
+                                outletCenterToFace: RationalNumber.MixedNumber(4, 1, 2)),
 
                     Sl2 = new ValveAndFlange(Sl1,
                                 inletFlange: 300),
@@ -31,7 +31,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                                 inletFlange: 600),
 
                     Sl4 = new ValveAndFlange(Sl3,
-                                RationalNumber.MixedNumber(1, 1, 2),                        // Effective Nozzle Diameter
+                                RationalNumber.MixedNumber(1, 1, 2),                        // inletSize
                                 inletFlange: 900,                              // also needs Temp ≤ 850
                                 outletFlange: 300,                              // also needs Temp ≤ 850
                                 outletCenterToFace: RationalNumber.MixedNumber(5, 1, 2)),
@@ -69,7 +69,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             internal static readonly ValveAndFlange
                     Po1B = new ValveAndFlange(Po1S,
-                                RationalNumber.MixedNumber(1, 1, 2),                        // Effective Nozzle Diameter
+                                RationalNumber.MixedNumber(1, 1, 2),                        // inletSize
                                 inletCenterToFace: RationalNumber.MixedNumber(4, 7, 8),
                                 outletCenterToFace: RationalNumber.MixedNumber(4, 3, 4)),
 
@@ -122,13 +122,13 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             internal static readonly ValveAndFlange
                     Sl1 = new ValveAndFlange(
-                                RationalNumber.MixedNumber(1, 1, 2),                    // Effective Nozzle Diameter
-                                new RationalNumber(2),                                  // OrificeLetterLimit
+                                RationalNumber.MixedNumber(1, 1, 2),                    // inletSize
+                                new RationalNumber(2),                                  // outletSize
                                 isLightWeight: false,
                                 inletFlange: 150,
                                 outletFlange: 150,
-                                inletCenterToFace: RationalNumber.MixedNumber(4, 7, 8),  // Flange Bore
-                                outletCenterToFace: RationalNumber.MixedNumber(4, 3, 4)),// Flange Bore
+                                inletCenterToFace: RationalNumber.MixedNumber(4, 7, 8),
+                                outletCenterToFace: RationalNumber.MixedNumber(4, 3, 4)),
 
 
 
