@@ -165,7 +165,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
         {
             unchecked
             {
-                var hashCode = (int) MinT;
+                var hashCode = MinT;
 
                 hashCode = (hashCode*397) ^ MaxT;
                 hashCode = (hashCode*397) ^ MaxSetP;

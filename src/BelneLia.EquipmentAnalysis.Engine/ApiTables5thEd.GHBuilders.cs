@@ -11,7 +11,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
                 FBuilder.Sl1,
                 null,
-                (RationalNumber)3,
+                3,
                 null,
                 null,
                 null,
@@ -21,7 +21,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(
                 FBuilder.Sl2,
                 null,
-                (RationalNumber)3,
+                3,
                 null,
                 null,
                 null,
@@ -31,7 +31,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(
                 FBuilder.Sl3,
                 null,
-                (RationalNumber)3,
+                3,
                 null,
                 null,
                 null,
@@ -41,7 +41,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(
                 FBuilder.Sl4,
                 null,
-                (RationalNumber)3,
+                3,
                 null,
                 null,
                 null,
@@ -52,7 +52,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             internal static readonly ValveAndFlange Sl6 = new ValveAndFlange(
                 FBuilder.Sl6,
-                (RationalNumber)2,
+                2,
                 null,
                 null,
                 null,
@@ -72,7 +72,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             internal static readonly ValveAndFlange Po1S = new ValveAndFlange(
                 RationalNumber.MixedNumber(1, 1, 2),
-                (RationalNumber)3,
+                3,
                 150,
                 150,
                 RationalNumber.MixedNumber(5, 1, 8),
@@ -131,7 +131,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             internal static readonly ValveAndFlange Po1B = new ValveAndFlange(
                 Po1S,
-                (RationalNumber)2,
+                2,
                 null,
                 null,
                 null,
@@ -185,7 +185,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 null,
                 2500,
                 null,
-                (RationalNumber)7,
+                7,
                 null,
                 null);
         }

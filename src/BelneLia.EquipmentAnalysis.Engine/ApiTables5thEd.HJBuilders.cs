@@ -11,7 +11,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 			internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(RationalNumber.MixedNumber(1, 1, 2), 3, 150, 150, RationalNumber.MixedNumber(5, 1, 8), RationalNumber.MixedNumber(4, 7, 8));
 			internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, null, null, 300, null, null, null, true);
 			internal static readonly ValveAndFlange Sl2Hw = new ValveAndFlange(Sl2, isLightWeight: false);
-			internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, new RationalNumber?(2), null, null, null, null, null, isLightWeight: false);
+			internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, 2, null, null, null, null, null, isLightWeight: false);
 			internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(Sl3, null, null, 600, null, RationalNumber.MixedNumber(6, 1, 16), RationalNumber.MixedNumber(6, 3, 8));
 			internal static readonly ValveAndFlange Sl5 = new ValveAndFlange(Sl4, null, null, 900);
 			internal static readonly ValveAndFlange Sl6 = new ValveAndFlange(Sl5, null, null, 1500);

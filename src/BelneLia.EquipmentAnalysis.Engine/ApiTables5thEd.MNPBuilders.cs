@@ -13,11 +13,11 @@ namespace BelneLia.EquipmentAnalysis.Engine
 		internal partial class MBuilder : Node1Builder
 		{
 			internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
-				(RationalNumber)4, (RationalNumber)6, 150, 150, (RationalNumber)7,
+				4, 6, 150, 150, 7,
 				RationalNumber.MixedNumber(7, 1, 4), false);
 			internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, inletFlange: 300);
 			internal static readonly ValveAndFlange Sl2Lw = new ValveAndFlange(Sl1, inletFlange: 300, isLightWeight: true);
-			internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, inletFlange: 600, outletCenterToFace: (RationalNumber)8);
+			internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, inletFlange: 600, outletCenterToFace: 8);
 			internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(Sl3, inletFlange: 900, inletCenterToFace: RationalNumber.MixedNumber(7, 3, 4), outletCenterToFace: RationalNumber.MixedNumber(8, 3, 4));
 			internal static readonly ValveAndFlange Po1 = new ValveAndFlange(Sl1, inletCenterToFace: RationalNumber.MixedNumber(7, 3, 4), outletCenterToFace: RationalNumber.MixedNumber(8, 1, 4));
 			internal static readonly ValveAndFlange Po2 = new ValveAndFlange(Po1, inletFlange: 300);
@@ -255,7 +255,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 			}
 
 			internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
-				(RationalNumber)4, (RationalNumber)6, 150, 150, RationalNumber.MixedNumber(7, 3, 4), 
+				4, 6, 150, 150, RationalNumber.MixedNumber(7, 3, 4), 
 				RationalNumber.MixedNumber(8, 1, 4), false);
 			internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, inletFlange: 300);
 			internal static readonly ValveAndFlange Sl2Lw = new ValveAndFlange(Sl1, inletFlange: 300, isLightWeight: true);

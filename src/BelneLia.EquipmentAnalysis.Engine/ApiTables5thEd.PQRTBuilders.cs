@@ -9,7 +9,7 @@ public partial class ApiTables5thEd : ApiTables
 	#region "Q Series"
 	internal class QBuilder(ApiTables parent) : Node1Builder(parent, false)
 	{
-		internal static readonly ValveAndFlange Sl1 = new ValveAndFlange((RationalNumber)6, (RationalNumber)8, 150, 150, RationalNumber.MixedNumber(9, 7, 16), RationalNumber.MixedNumber(9, 1, 2));
+		internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(6, 8, 150, 150, RationalNumber.MixedNumber(9, 7, 16), RationalNumber.MixedNumber(9, 1, 2));
 		internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, null, null, 300);
 		internal static readonly ValveAndFlange Sl2Lw = new ValveAndFlange(Sl1, null, null, 300, null, null, null, true);
 		internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, null, null, 600);
@@ -135,7 +135,7 @@ public partial class ApiTables5thEd : ApiTables
 	{
 		internal static readonly ValveAndFlange Sl1 = QBuilder.Sl1;
 		internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, null, null, 300, null, null, null, true);
-		internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, null, (RationalNumber)10, null, null, null, RationalNumber.MixedNumber(10, 1, 2), false);
+		internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, null, 10, null, null, null, RationalNumber.MixedNumber(10, 1, 2), false);
 		internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(Sl3, null, null, 600);
 
 		protected override ValveAndFlange[] SlCarbonSteelVafs => new ValveAndFlange[] { Sl1, Sl2, Sl3, Sl4 };
@@ -269,12 +269,12 @@ public partial class ApiTables5thEd : ApiTables
 
 	internal partial class PBuilder : Node1Builder
 	{
-		internal static readonly ValveAndFlange Sl1 = new ValveAndFlange((RationalNumber)4, (RationalNumber)6, 150, 150, RationalNumber.MixedNumber(7, 1, 8), (RationalNumber)9);
+		internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(4, 6, 150, 150, RationalNumber.MixedNumber(7, 1, 8), 9);
 		internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(Sl1, null, null, 300, null, null, null, true);
-		internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, null, null, null, null, RationalNumber.MixedNumber(8, 7, 8), (RationalNumber)10, false);
+		internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(Sl2, null, null, null, null, RationalNumber.MixedNumber(8, 7, 8), 10, false);
 		internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(Sl3, null, null, 600);
 		internal static readonly ValveAndFlange Sl5 = new ValveAndFlange(Sl4, null, null, 900);
-		internal static readonly ValveAndFlange Po1 = new ValveAndFlange((RationalNumber)4, (RationalNumber)6, 150, 150, RationalNumber.MixedNumber(7, 3, 4), RationalNumber.MixedNumber(8, 1, 4));
+		internal static readonly ValveAndFlange Po1 = new ValveAndFlange(4, 6, 150, 150, RationalNumber.MixedNumber(7, 3, 4), RationalNumber.MixedNumber(8, 1, 4));
 		internal static readonly ValveAndFlange Po2 = new ValveAndFlange(Po1, null, null, 300);
 		internal static readonly ValveAndFlange Po3S = new ValveAndFlange(Po2, null, null, 600);
 		internal static readonly ValveAndFlange Po3B = new ValveAndFlange(Po3S, null, null, null, 300, RationalNumber.MixedNumber(9, 13, 16), RationalNumber.MixedNumber(9, 3, 16));

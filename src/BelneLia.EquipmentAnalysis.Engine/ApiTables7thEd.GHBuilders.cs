@@ -10,13 +10,13 @@ namespace BelneLia.EquipmentAnalysis.Engine
         internal partial class GBuilder : Node1Builder
         {
             internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
-                FBuilder.Sl1, null, (RationalNumber)3);
+                FBuilder.Sl1, null, 3);
             internal static readonly ValveAndFlange Sl2 = new ValveAndFlange(
-                FBuilder.Sl2, null, (RationalNumber)3);
+                FBuilder.Sl2, null, 3);
             internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(
-                FBuilder.Sl3, null, (RationalNumber)3);
+                FBuilder.Sl3, null, 3);
             internal static readonly ValveAndFlange Sl4 = new ValveAndFlange(
-                FBuilder.Sl4, null, (RationalNumber)3);
+                FBuilder.Sl4, null, 3);
             internal static readonly ValveAndFlange Sl5 = FBuilder.Sl5;
             internal static readonly ValveAndFlange Sl6 = new ValveAndFlange(
                 FBuilder.Sl6, inletSize: 2, inletCenterToFace: MixedNumber(6, 1, 8), outletCenterToFace: MixedNumber(6, 3, 4));
@@ -297,7 +297,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 230, 230, 470, 470, 470
             };
 
-            internal static readonly ValveAndFlange Po1S = new ValveAndFlange(MixedNumber(1, 1, 2), (RationalNumber)3, 150, 150, MixedNumber(5, 1, 8), MixedNumber(4, 7, 8), false);
+            internal static readonly ValveAndFlange Po1S = new ValveAndFlange(MixedNumber(1, 1, 2), 3, 150, 150, MixedNumber(5, 1, 8), MixedNumber(4, 7, 8), false);
             internal static readonly ValveAndFlange Po2S = new ValveAndFlange(Po1S, inletFlange: 300);
             internal static readonly ValveAndFlange Po3S = new ValveAndFlange(Po2S, inletFlange: 600);
             internal static readonly ValveAndFlange Po4S = new ValveAndFlange(Po3S, inletFlange: 900, outletFlange: 300, inletCenterToFace: MixedNumber(6, 3, 8), outletCenterToFace: MixedNumber(6, 3, 4));

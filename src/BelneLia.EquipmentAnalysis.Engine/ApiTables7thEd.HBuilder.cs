@@ -23,7 +23,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             internal static readonly ValveAndFlange Sl1 = new ValveAndFlange(
                 inletSize: RationalNumber.MixedNumber(1, 1, 2),
-                outletSize: (RationalNumber) 3,
+                outletSize: 3,
                 inletFlange: 150,
                 outletFlange: 150,
                 inletCenterToFace: RationalNumber.MixedNumber(5, 1, 8),
@@ -43,7 +43,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             internal static readonly ValveAndFlange Sl3 = new ValveAndFlange(
                 Sl2,
-                inletSize: (RationalNumber) 2,
+                inletSize: 2,
                 inletCenterToFace: null,
                 inletFlange: null,
                 outletSize: null,
@@ -137,7 +137,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             internal static readonly ValveAndFlange Po1B = new ValveAndFlange(
                 Po1S,
-                inletSize: (RationalNumber) 2,
+                inletSize: 2,
                 outletSize: null,
                 inletFlange: null,
                 outletFlange: null,
@@ -167,7 +167,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
             internal static readonly ValveAndFlange Po4B = new ValveAndFlange(
                 Po4S,
-                inletSize: (RationalNumber) 2,
+                inletSize: 2,
                 outletSize: null,
                 inletFlange: null,
                 outletFlange: null,
@@ -190,7 +190,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
                 outletSize: null,
                 inletFlange: 2500,
                 outletFlange: null,
-                inletCenterToFace: (RationalNumber) 7,
+                inletCenterToFace: 7,
                 outletCenterToFace: null
             );
 

@@ -24,7 +24,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
             }
 
-            internal static readonly ValveAndFlange Sl1   = new ValveAndFlange((RationalNumber)4, (RationalNumber)6, 150, 150, RationalNumber.MixedNumber(7, 3, 4), RationalNumber.MixedNumber(8, 1, 4), false);
+            internal static readonly ValveAndFlange Sl1   = new ValveAndFlange(4, 6, 150, 150, RationalNumber.MixedNumber(7, 3, 4), RationalNumber.MixedNumber(8, 1, 4), false);
             internal static readonly ValveAndFlange Sl2   = new ValveAndFlange(Sl1, null, null, 300);
             internal static readonly ValveAndFlange Sl2Lw = new ValveAndFlange(Sl2, null, null, null, null, null, null, true);
             internal static readonly ValveAndFlange Sl3   = new ValveAndFlange(Sl2, null, null, 600, null, null, RationalNumber.MixedNumber(8, 3, 4));
