@@ -7,7 +7,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
     public partial class ApiTables7thEd : ApiTables
     {
-        #region J-JKEL
+        #region J
 
         internal partial class JBuilder : Node1Builder
         {
@@ -39,7 +39,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
 
         #endregion
 
-        #region K-KKNL
+        #region K
 
         internal class KBuilder : Node1Builder
         {
@@ -255,7 +255,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
         }
         #endregion
 
-        #region L-LKM
+        #region L
 
         internal partial class LBuilder : Node1Builder
         {
