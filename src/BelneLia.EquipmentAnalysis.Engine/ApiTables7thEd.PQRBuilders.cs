@@ -59,21 +59,21 @@ namespace BelneLia.EquipmentAnalysis.Engine
                     austeniticLowA4[Po5S] = Tuple.Create(3520, false);
 
                     // Add/revise discrepant ratings for -20 temperature range
-                    var r = new TemperatureRange(-20, 100);
-                    NodeA4 nodeA4 = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[r];
+                    var ambientRange = new TemperatureRange(-20, 100);
+                    NodeA4 nodeA4 = PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[ambientRange];
                     nodeA4[Po3S] = Tuple.Create(1425, false);
                     nodeA4[Po5S] = Tuple.Create(3630, false);
 
-                    nodeA4 = PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[r];
+                    nodeA4 = PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[ambientRange];
                     nodeA4[Po3S] = Tuple.Create(1375, false);
                     nodeA4[Po5S] = Tuple.Create(3520, false);
 
-                    nodeA4 = PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[r];
+                    nodeA4 = PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[ambientRange];
                     nodeA4[Po3S] = Tuple.Create(1150, false);
                     nodeA4[Po5S] = Tuple.Create(2940, false);
 
                     PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].Remove(Po3B);
-                    PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].A3[r][Po3S] = Tuple.Create(1150, false);
+                    PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].A3[ambientRange][Po3S] = Tuple.Create(1150, false);
 
                     return PilotOperatedEncapsulated;
                 }
@@ -279,17 +279,17 @@ namespace BelneLia.EquipmentAnalysis.Engine
                     _updatedPilotOperated = true;
 
                     // Add/revise discrepant ratings for -20 temperature range
-                    var t = new TemperatureRange(-20, 100);
-                    PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[t][Po3S] = Tuple.Create(1450, false);
+                    var tRange = new TemperatureRange(-20, 100);
+                    PilotOperatedEncapsulated[ApiValveMaterial.CarbonSteel].A3[tRange][Po3S] = Tuple.Create(1450, false);
 
                     // Add discrepant ratings for -450 temperature range
-                    t = new TemperatureRange(-450, -21);
-                    PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[t][Po3S] = Tuple.Create(1400, false);
+                    tRange = new TemperatureRange(-450, -21);
+                    PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[tRange][Po3S] = Tuple.Create(1400, false);
 
-                    t = new TemperatureRange(-20, 100);
-                    PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[t][Po3S] = Tuple.Create(1400, false);
-                    PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].A3[t][Po3S] = Tuple.Create(1170, false);
-                    PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[t][Po3S] = Tuple.Create(1170, false);
+                    tRange = new TemperatureRange(-20, 100);
+                    PilotOperatedEncapsulated[ApiValveMaterial.Austenitic].A3[tRange][Po3S] = Tuple.Create(1400, false);
+                    PilotOperatedEncapsulated[ApiValveMaterial.NickelCopper].A3[tRange][Po3S] = Tuple.Create(1170, false);
+                    PilotOperatedEncapsulated[ApiValveMaterial.Alloy20].A3[tRange][Po3S] = Tuple.Create(1170, false);
 
                     return PilotOperatedEncapsulated;
                 }
