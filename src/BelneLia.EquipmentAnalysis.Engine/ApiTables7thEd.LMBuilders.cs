@@ -13,7 +13,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
         #region Lists of Nodes
 
         /// <summary>
-        /// Table Node_1_(S_Metric and L)
+        /// 7th Edition L orifice table constructor
         /// </summary>
         internal partial class LBuilder : Node1Builder
         {
@@ -321,7 +321,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
         #endregion
 
         /// <summary>
-        /// Table Node_1_(M_US)
+        /// 7th Edition M orifice table constructor
         /// </summary>
         internal partial class MBuilder : Node1Builder
         {

@@ -5,7 +5,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
     public partial class ApiTables7thEd
     {
         /// <summary>
-        /// Node 1.0.0 table constructor
+        /// 7th Edition M orifice table constructor
         /// </summary>
         internal partial class MBuilder : Node1Builder
         {

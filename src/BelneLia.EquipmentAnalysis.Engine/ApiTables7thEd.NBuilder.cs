@@ -16,7 +16,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
     public partial class ApiTables7thEd : ApiTables
     {
         /// <summary>
-        /// 7th edition 1.0.0 table constructor
+        /// 7th Edition N orifice table constructor
         /// </summary>
         internal class NBuilder : Node1Builder
         {

@@ -15,7 +15,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
     public partial class ApiTables7thEd
     {
         /// <summary>
-        /// 1.0.0 table constructor
+        /// 7th Edition P orifice table constructor
         /// </summary>
         internal partial class PBuilder : Node1Builder
         {

@@ -111,7 +111,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    // 7th Edition table 7.2 trimmed by CI
+                    // 7th Edition table 7.2
                     var limits = new NodeA3Values();
                     limits.Add(new TemperatureRange(-20, 450), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
                     limits.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
@@ -139,7 +139,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    // 7th Edition table 7.3 trimmed by CI
+                    // 7th Edition table 7.3
                     var limits = new NodeA3Values();
                     limits.Add(new TemperatureRange(ChromeMolyMinTemperature, 800), Tuple.Create(165, false), Tuple.Create(600, false));
                     limits.Add(new TemperatureRange(801, 1000), Tuple.Create(165, false), Tuple.Create(430, true));
@@ -166,7 +166,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    // 7th Edition table 7.6 trimmed by CI
+                    // 7th Edition table 7.6
                     var limits = new NodeA3Values();
                     limits.Add(new TemperatureRange(-450, -76), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(250, false), Tuple.Create(300, false));
                     limits.Add(new TemperatureRange(-75, 450), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
@@ -196,7 +196,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    // 7th Edition table 7.7 trimmed by CI
+                    // 7th Edition table 7.7
                     var limits = new NodeA3Values();
                     limits.Add(new TemperatureRange(-20, 450), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
                     limits.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
@@ -226,7 +226,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    // 7th Edition table 7.8 trimmed by CI
+                    // 7th Edition table 7.8
                     var limits = new NodeA3Values();
                     limits.Add(new TemperatureRange(-20, 300), Tuple.Create(165, false), Tuple.Create(165, false), Tuple.Create(300, false), Tuple.Create(600, false));
 
@@ -322,7 +322,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    // 7th Edition table 7.2 trimmed by CI
+                    // 7th Edition table 7.2
                     var limits = new NodeA3Values();
                     limits.Add(new TemperatureRange(-20, 450), Tuple.Create(100, false), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
                     limits.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
@@ -350,7 +350,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    // 7th Edition table 7.3 trimmed by CI
+                    // 7th Edition table 7.3
                     var limits = new NodeA3Values();
                     limits.Add(new TemperatureRange(ChromeMolyMinTemperature, 1000), Tuple.Create(100, false), Tuple.Create(300, false));
 
@@ -376,7 +376,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    // 7th Edition table 7.6 trimmed by CI
+                    // 7th Edition table 7.6
                     var limits = new NodeA3Values();
                     limits.Add(new TemperatureRange(-450, -76), Tuple.Create(55, false), Tuple.Create(55, false), Tuple.Create(150, false), Tuple.Create(200, false));
                     limits.Add(new TemperatureRange(-75, 450), Tuple.Create(100, false), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
@@ -398,7 +398,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    // 7th Edition table 7.7 trimmed by CI
+                    // 7th Edition table 7.7
                     var limits = new NodeA3Values();
                     limits.Add(new TemperatureRange(-20, 450), Tuple.Create(100, false), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
                     limits.Add(new TemperatureRange(451, 800), Tuple.Create(80, true), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
@@ -419,7 +419,7 @@ namespace BelneLia.EquipmentAnalysis.Engine
             {
                 get
                 {
-                    // 7th Edition table 7.8 trimmed by CI
+                    // 7th Edition table 7.8
                     var limits = new NodeA3Values();
                     limits.Add(new TemperatureRange(-20, 300), Tuple.Create(100, false), Tuple.Create(100, false), Tuple.Create(230, false), Tuple.Create(300, false));
 
